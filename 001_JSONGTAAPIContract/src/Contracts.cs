@@ -1,0 +1,998 @@
+using JSON.WeChat.Entity;
+using Newtonsoft.Json;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Net.Security;
+using System.Runtime.Serialization.Json;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Web;
+using System.Web.Security;
+
+namespace JSON.GTA.API.Contract
+{
+	public class TradeClient : ITrade
+	{
+		private readonly MemberInfo _member;
+
+		private readonly string _serviceUrl;
+
+		public TradeClient(string serviceUrl, MemberInfo member)
+		{
+			this._serviceUrl = serviceUrl + "DoWork.ashx";
+			this._member = member;
+		}
+
+		public bool UploadOrders(int shopId, SmtOrder[] orderList)
+		{
+			bool flag;
+			if (shopId <= 0)
+			{
+				throw new ArgumentNullException("shopId");
+			}
+			if (orderList != null && (int)orderList.Length != 0)
+			{
+				NameValueCollection nameValueCollections = new NameValueCollection()
+				{
+					["shopId"] = shopId.ToString(),
+					["orderList"] = ContractHelper.Serialize<SmtOrder[]>(orderList)
+				};
+				flag = bool.Parse(ContractHelper.ExecMethod(this._serviceUrl, "Trade.UploadOrders", this._member, nameValueCollections, 3));
+			}
+			else
+			{
+				throw new ArgumentNullException("orderList");
+			}
+			return flag;
+		}
+
+		public bool UploadBuyers(int shopId, SmtBuyer[] buyerList)
+		{
+			bool flag;
+			if (shopId <= 0)
+			{
+				throw new ArgumentNullException("shopId");
+			}
+			if (buyerList != null && (int)buyerList.Length != 0)
+			{
+				NameValueCollection nameValueCollections = new NameValueCollection()
+				{
+					["shopId"] = shopId.ToString(),
+					["buyerList"] = ContractHelper.Serialize<SmtBuyer[]>(buyerList)
+				};
+				flag = bool.Parse(ContractHelper.ExecMethod(this._serviceUrl, "Trade.UploadBuyers", this._member, nameValueCollections, 3));
+			}
+			else
+			{
+				throw new ArgumentNullException("buyerList");
+			}
+			return flag;
+		}
+
+		public SmtBuyer[] UploadBuyers2(int shopId, SmtBuyer[] buyerList)
+		{
+			if (shopId <= 0)
+			{
+				throw new ArgumentNullException("shopId");
+			}
+			if (buyerList == null || (int)buyerList.Length == 0)
+			{
+				throw new ArgumentNullException("buyerList");
+			}
+			NameValueCollection nameValueCollections = new NameValueCollection()
+			{
+				["shopId"] = shopId.ToString(),
+				["buyerList"] = ContractHelper.Serialize<SmtBuyer[]>(buyerList)
+			};
+			return ContractHelper.Deserialize<SmtBuyer[]>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.UploadBuyers2", this._member, nameValueCollections, 3));
+		}
+
+		public ListResult<SmtBuyer> GetBuyers(int pageIndex, int pageSize, int shopId, string searchValue, SortFieldForBuyer sortField, OrderBy orderBy)
+		{
+			ListResult<SmtBuyer> listResult;
+			if (pageIndex <= 0)
+			{
+				throw new ArgumentNullException("pageIndex");
+			}
+			if (pageSize > 0 && pageSize <= 100)
+			{
+				if (shopId <= 0)
+				{
+					throw new ArgumentNullException("shopId");
+				}
+				NameValueCollection nameValueCollections = new NameValueCollection()
+				{
+					["pageIndex"] = pageIndex.ToString(),
+					["pageSize"] = pageSize.ToString(),
+					["shopId"] = shopId.ToString(),
+					["searchValue"] = searchValue,
+					["sortField"] = sortField.ToString(),
+					["orderBy"] = orderBy.ToString()
+				};
+				listResult = ContractHelper.Deserialize<ListResult<SmtBuyer>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyers", this._member, nameValueCollections, 3));
+			}
+			else
+			{
+				throw new ArgumentOutOfRangeException("pageSize");
+			}
+			return listResult;
+		}
+
+		public SmtBuyer[] GetBuyersForEmpty(int shopId)
+		{
+			if (shopId <= 0)
+			{
+				throw new ArgumentNullException("shopId");
+			}
+			NameValueCollection nameValueCollections = new NameValueCollection()
+			{
+				["shopId"] = shopId.ToString()
+			};
+			return ContractHelper.Deserialize<SmtBuyer[]>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyersForEmpty", this._member, nameValueCollections, 3));
+		}
+
+		public SmtBuyer GetBuyer(int shopId, string buyerLoginId)
+		{
+			if (shopId <= 0)
+			{
+				throw new ArgumentNullException("shopId");
+			}
+			if (string.IsNullOrWhiteSpace(buyerLoginId))
+			{
+				throw new ArgumentNullException("buyerLoginId");
+			}
+			NameValueCollection nameValueCollections = new NameValueCollection()
+			{
+				["shopId"] = shopId.ToString(),
+				["buyerLoginId"] = buyerLoginId
+			};
+			return ContractHelper.Deserialize<SmtBuyer>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyer", this._member, nameValueCollections, 3));
+		}
+
+		public SmtOrder[] GetOrders(int shopId, string buyerLoginId)
+		{
+			SmtOrder[] smtOrderArray;
+			if (shopId <= 0)
+			{
+				throw new ArgumentNullException("shopId");
+			}
+			if (!string.IsNullOrWhiteSpace(buyerLoginId))
+			{
+				NameValueCollection nameValueCollections = new NameValueCollection()
+				{
+					["shopId"] = shopId.ToString(),
+					["buyerLoginId"] = buyerLoginId
+				};
+				smtOrderArray = ContractHelper.Deserialize<SmtOrder[]>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetOrders", this._member, nameValueCollections, 3));
+			}
+			else
+			{
+				throw new ArgumentNullException("buyerLoginId");
+			}
+			return smtOrderArray;
+		}
+
+		public SmtOrderAnalyze GetOrderAnalyze(int shopId, SmtOrderAnalyzeKinds kind, DateTime startDate, DateTime endDate)
+		{
+			if (shopId <= 0)
+			{
+				throw new ArgumentNullException("shopId");
+			}
+			NameValueCollection nameValueCollections = new NameValueCollection()
+			{
+				["shopId"] = shopId.ToString(),
+				["kind"] = kind.ToString(),
+				["startDate"] = ContractHelper.Serialize<DateTime>(startDate),
+				["endDate"] = ContractHelper.Serialize<DateTime>(endDate)
+			};
+			return ContractHelper.Deserialize<SmtOrderAnalyze>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetOrderAnalyze", this._member, nameValueCollections, 3));
+		}
+
+		public bool UpdateBuyerEmail(int shopId, string buyerLoginId, string buyerEmail)
+		{
+			if (shopId <= 0)
+			{
+				throw new ArgumentNullException("shopId");
+			}
+			if (string.IsNullOrWhiteSpace(buyerLoginId))
+			{
+				throw new ArgumentNullException("buyerLoginId");
+			}
+			if (string.IsNullOrWhiteSpace(buyerEmail))
+			{
+				throw new ArgumentNullException("buyerEmail");
+			}
+			NameValueCollection nameValueCollections = new NameValueCollection()
+			{
+				["shopId"] = shopId.ToString(),
+				["buyerLoginId"] = buyerLoginId,
+				["buyerEmail"] = buyerEmail
+			};
+			return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.UpdateBuyerEmail", this._member, nameValueCollections, 3));
+		}
+
+		public ListResult<SmtBuyer2> GetBuyers2(int pageIndex, int pageSize, int shopId, string searchValue, SortFieldForBuyer sortField, OrderBy orderBy)
+		{
+			ListResult<SmtBuyer2> listResult;
+			if (pageIndex <= 0)
+			{
+				throw new ArgumentNullException("pageIndex");
+			}
+			if (pageSize > 0 && pageSize <= 500)
+			{
+				if (shopId <= 0)
+				{
+					throw new ArgumentNullException("shopId");
+				}
+				NameValueCollection nameValueCollections = new NameValueCollection()
+				{
+					["pageIndex"] = pageIndex.ToString(),
+					["pageSize"] = pageSize.ToString(),
+					["shopId"] = shopId.ToString(),
+					["searchValue"] = searchValue,
+					["sortField"] = sortField.ToString(),
+					["orderBy"] = orderBy.ToString()
+				};
+				listResult = ContractHelper.Deserialize<ListResult<SmtBuyer2>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyers2", this._member, nameValueCollections, 3));
+			}
+			else
+			{
+				throw new ArgumentOutOfRangeException("pageSize");
+			}
+			return listResult;
+		}
+
+		public ListResult<SmtBuyer2> GetBuyers3(int pageIndex, int pageSize, int shopId, string searchValue, int minScore, int maxScore, SortFieldForBuyer sortField, OrderBy orderBy)
+		{
+			ListResult<SmtBuyer2> listResult;
+			if (pageIndex <= 0)
+			{
+				throw new ArgumentNullException("pageIndex");
+			}
+			if (pageSize > 0 && pageSize <= 500)
+			{
+				if (shopId <= 0)
+				{
+					throw new ArgumentNullException("shopId");
+				}
+				NameValueCollection nameValueCollections = new NameValueCollection()
+				{
+					["pageIndex"] = pageIndex.ToString(),
+					["pageSize"] = pageSize.ToString(),
+					["shopId"] = shopId.ToString(),
+					["searchValue"] = searchValue,
+					["minScore"] = minScore.ToString(),
+					["maxScore"] = maxScore.ToString(),
+					["sortField"] = sortField.ToString(),
+					["orderBy"] = orderBy.ToString()
+				};
+				listResult = ContractHelper.Deserialize<ListResult<SmtBuyer2>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyers3", this._member, nameValueCollections, 3));
+			}
+			else
+			{
+				throw new ArgumentOutOfRangeException("pageSize");
+			}
+			return listResult;
+		}
+
+		public ListResult<SmtBuyer2> GetBuyers4(int pageIndex, int pageSize, int shopId, string searchValue, int groupId, int minScore, int maxScore, SortFieldForBuyer sortField, OrderBy orderBy)
+		{
+			ListResult<SmtBuyer2> listResult;
+			if (pageIndex <= 0)
+			{
+				throw new ArgumentNullException("pageIndex");
+			}
+			if (pageSize > 0 && pageSize <= 500)
+			{
+				if (shopId <= 0)
+				{
+					throw new ArgumentNullException("shopId");
+				}
+				NameValueCollection nameValueCollections = new NameValueCollection()
+				{
+					["pageIndex"] = pageIndex.ToString(),
+					["pageSize"] = pageSize.ToString(),
+					["shopId"] = shopId.ToString(),
+					["searchValue"] = searchValue,
+					["groupId"] = groupId.ToString(),
+					["minScore"] = minScore.ToString(),
+					["maxScore"] = maxScore.ToString(),
+					["sortField"] = sortField.ToString(),
+					["orderBy"] = orderBy.ToString()
+				};
+				listResult = ContractHelper.Deserialize<ListResult<SmtBuyer2>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyers4", this._member, nameValueCollections, 3));
+			}
+			else
+			{
+				throw new ArgumentOutOfRangeException("pageSize");
+			}
+			return listResult;
+		}
+
+		public SmtBuyer2 GetBuyer2(int shopId, string buyerLoginId)
+		{
+			if (shopId <= 0)
+			{
+				throw new ArgumentNullException("shopId");
+			}
+			if (string.IsNullOrWhiteSpace(buyerLoginId))
+			{
+				throw new ArgumentNullException("buyerLoginId");
+			}
+			NameValueCollection nameValueCollections = new NameValueCollection()
+			{
+				["shopId"] = shopId.ToString(),
+				["buyerLoginId"] = buyerLoginId
+			};
+			return ContractHelper.Deserialize<SmtBuyer2>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyer2", this._member, nameValueCollections, 3));
+		}
+
+		public SmtOrder2[] GetOrderList2(int shopId, string buyerId)
+		{
+			SmtOrder2[] smtOrder2Array;
+			if (shopId <= 0)
+			{
+				throw new ArgumentNullException("shopId");
+			}
+			if (!string.IsNullOrWhiteSpace(buyerId))
+			{
+				NameValueCollection nameValueCollections = new NameValueCollection()
+				{
+					["shopId"] = shopId.ToString(),
+					["buyerId"] = buyerId.ToString()
+				};
+				smtOrder2Array = ContractHelper.Deserialize<SmtOrder2[]>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetOrderList2", this._member, nameValueCollections, 3));
+			}
+			else
+			{
+				throw new ArgumentNullException("buyerId");
+			}
+			return smtOrder2Array;
+		}
+
+		public ListResult<SmtBuyerGroup> GetBuyerGroup(int pageIndex, int pageSize, int shopId)
+		{
+			if (pageIndex <= 0)
+			{
+				throw new ArgumentNullException("pageIndex");
+			}
+			if (pageSize <= 0)
+			{
+				throw new ArgumentNullException("pageSize");
+			}
+			if (shopId <= 0)
+			{
+				throw new ArgumentNullException("shopId");
+			}
+			NameValueCollection nameValueCollections = new NameValueCollection()
+			{
+				["pageIndex"] = pageIndex.ToString(),
+				["pageSize"] = pageSize.ToString(),
+				["shopId"] = shopId.ToString()
+			};
+			return ContractHelper.Deserialize<ListResult<SmtBuyerGroup>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyerGroup", this._member, nameValueCollections, 3));
+		}
+
+		public bool AddGroup(SmtBuyerGroup group)
+		{
+			if (group == null)
+			{
+				throw new ArgumentNullException("group");
+			}
+			NameValueCollection nameValueCollections = new NameValueCollection()
+			{
+				["group"] = ContractHelper.Serialize<SmtBuyerGroup>(group)
+			};
+			return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.AddGroup", this._member, nameValueCollections, 3));
+		}
+
+		public bool DeleteGroup(int shopId, int groupId)
+		{
+			if (shopId <= 0)
+			{
+				throw new ArgumentNullException("shopId");
+			}
+			if (groupId <= 0)
+			{
+				throw new ArgumentNullException("groupId");
+			}
+			NameValueCollection nameValueCollections = new NameValueCollection()
+			{
+				["shopId"] = shopId.ToString(),
+				["groupId"] = groupId.ToString()
+			};
+			return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.DeleteGroup", this._member, nameValueCollections, 3));
+		}
+	}
+
+	public class WeChatClient
+	{
+		private readonly MemberInfo _member;
+
+		private readonly string _serviceUrl;
+
+		public WeChatClient(string serviceUrl, MemberInfo member)
+		{
+			this._serviceUrl = serviceUrl;
+			this._member = member;
+		}
+
+		public string WeChatQrCode()
+		{
+			return ContractHelper.ExecMethod(string.Concat(this._serviceUrl, "WeChatQrCode.ashx"), "WeChatAuthorizationUrl", this._member, null, 3);
+		}
+
+		public string TryGetMember()
+		{
+			return ContractHelper.ExecMethod(string.Concat(this._serviceUrl, "WeChatQrCode.ashx"), "TryGetMember", this._member, null, 3);
+		}
+
+		public string TryGetMember(int mid)
+		{
+			NameValueCollection nameValueCollections = new NameValueCollection()
+			{
+				["mid"] = mid.ToString()
+			};
+			return ContractHelper.ExecMethod(string.Concat(this._serviceUrl, "WeChatQrCode.ashx"), "TryGetMember", this._member, nameValueCollections, 3);
+		}
+
+		public WeChatUserInfo GetWeChatInfo()
+		{
+			return ContractHelper.Deserialize<WeChatUserInfo>(ContractHelper.ExecMethod(string.Concat(this._serviceUrl, "WeChatQrCode.ashx"), "GetWeChatUserInfo", this._member, null, 3));
+		}
+
+		public WeChatUserInfo GetWeChatInfo(int mid)
+		{
+			NameValueCollection nameValueCollections = new NameValueCollection()
+			{
+				["mid"] = mid.ToString()
+			};
+			return ContractHelper.Deserialize<WeChatUserInfo>(ContractHelper.ExecMethod(string.Concat(this._serviceUrl, "WeChatQrCode.ashx"), "GetWeChatUserInfo", this._member, nameValueCollections, 3));
+		}
+
+		public void ModifyMaps(Maps model)
+		{
+			string str = string.Concat(this._serviceUrl, "WeChatQrCode.ashx");
+			NameValueCollection nameValueCollections = new NameValueCollection()
+			{
+				["model"] = ContractHelper.Serialize<Maps>(model)
+			};
+			ContractHelper.ExecMethod(str, "ModifyMaps", this._member, nameValueCollections, 3);
+		}
+
+		public Maps GetMaps(MapsName name)
+		{
+			NameValueCollection nameValueCollections = new NameValueCollection()
+			{
+				["name"] = name.ToString()
+			};
+			return ContractHelper.Deserialize<Maps>(ContractHelper.ExecMethod(string.Concat(this._serviceUrl, "WeChatQrCode.ashx"), "GetMaps", this._member, nameValueCollections, 3));
+		}
+	}
+
+	public static class ContractHelper
+	{
+		private const char _ampersandChar = '&';
+
+		private const char _equalChar = '=';
+
+		public static string Serialize<T>(T value)
+		{
+			string str;
+			DataContractJsonSerializer dataContractJsonSerializer = new DataContractJsonSerializer(typeof(T));
+			using (MemoryStream memoryStream = new MemoryStream())
+			{
+				dataContractJsonSerializer.WriteObject(memoryStream, value);
+				str = Encoding.UTF8.GetString(memoryStream.ToArray());
+			}
+			return str;
+		}
+
+		public static T Deserialize<T>(string jsonString)
+		{
+			T t;
+			try
+			{
+				DataContractJsonSerializer dataContractJsonSerializer = new DataContractJsonSerializer(typeof(T));
+				using (MemoryStream memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(jsonString)))
+				{
+					t = (T)(dataContractJsonSerializer.ReadObject(memoryStream));
+				}
+			}
+			catch (Exception)
+			{
+				try
+				{
+					t = JsonConvert.DeserializeObject<T>(jsonString);
+				}
+				catch (Exception messageException)
+				{
+					throw new ErrorMsgException(new ErrorMsg(ErrorType.Unknown, messageException.Message));
+				}
+			}
+			return t;
+		}
+
+		public static bool CheckValidationResult(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
+		{
+			return errors == SslPolicyErrors.None;
+		}
+
+		public static string ExecMethod(string serviceUri, string methodName, MemberInfo member, NameValueCollection parameters, int retryCount)
+		{
+			Exception exception;
+			int i;
+			if (string.IsNullOrWhiteSpace(serviceUri))
+			{
+				throw new ArgumentNullException("serviceUri");
+			}
+			if (string.IsNullOrWhiteSpace(methodName))
+			{
+				throw new ArgumentNullException("methodName");
+			}
+			if (member == null)
+			{
+				throw new ArgumentNullException("member");
+			}
+			if (retryCount >= 1)
+			{
+				StringBuilder stringBuilder = new StringBuilder();
+				stringBuilder.Append(serviceUri);
+				stringBuilder.Append("?m=");
+				stringBuilder.Append(HttpUtility.UrlEncode(methodName));
+				string str = ContractHelper.GenParameters(parameters);
+				if (member != null)
+				{
+					stringBuilder.Append("&id=");
+					stringBuilder.Append(member.Id);
+					stringBuilder.Append("&s=");
+					stringBuilder.Append(ContractHelper.GetSignature(member, methodName, str));
+				}
+				exception = null;
+				for (i = 0; i < retryCount; i++)
+				{
+					try
+					{
+						ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls;
+						ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(ContractHelper.CheckValidationResult);
+						HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(stringBuilder.ToString());
+						httpWebRequest.Headers["Accept-Encoding"] = "gzip, deflate";
+						if (!string.IsNullOrWhiteSpace(str))
+						{
+							httpWebRequest.Method = "POST";
+							httpWebRequest.ContentType = "application/x-www-form-urlencoded";
+							using (Stream requestStream = httpWebRequest.GetRequestStream())
+							{
+								byte[] bytes = Encoding.UTF8.GetBytes(str);
+								requestStream.Write(bytes, 0, (int)bytes.Length);
+							}
+						}
+						else
+						{
+							httpWebRequest.Method = "GET";
+						}
+						using (HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse())
+						{
+							return ContractHelper.GetResponseContent(response);
+						}
+					}
+					catch (ErrorMsgException)
+					{
+						throw;
+					}
+					catch (Exception exception1)
+					{
+						exception = exception1;
+					}
+				}
+				if (exception != null)
+				{
+					throw exception;
+				}
+				throw new Exception("请求服务器时出现未知错误。");
+			}
+			else
+			{
+				throw new ArgumentOutOfRangeException("retryCount");
+			}
+		}
+
+		public static string GetResponseContent(this HttpWebResponse response)
+		{
+			string str;
+			StringBuilder stringBuilder = new StringBuilder();
+			if (response.ContentEncoding.ToLower().Contains("gzip"))
+			{
+				using (GZipStream gZipStream = new GZipStream(response.GetResponseStream(), CompressionMode.Decompress))
+				{
+					using (StreamReader streamReader = new StreamReader(gZipStream, Encoding.UTF8))
+					{
+						char[] chrArray = new char[256];
+						int num = streamReader.Read(chrArray, 0, 256);
+						while (num > 0)
+						{
+							stringBuilder.Append(new string(chrArray, 0, num));
+							num = streamReader.Read(chrArray, 0, 256);
+						}
+					}
+				}
+			}
+			else if (!response.ContentEncoding.ToLower().Contains("deflate"))
+			{
+				using (Stream responseStream = response.GetResponseStream())
+				{
+					using (StreamReader streamReader2 = new StreamReader(responseStream, Encoding.UTF8))
+					{
+						char[] chrArray2 = new char[256];
+						int num1 = streamReader2.Read(chrArray2, 0, 256);
+						while (num1 > 0)
+						{
+							stringBuilder.Append(new string(chrArray2, 0, num1));
+							num1 = streamReader2.Read(chrArray2, 0, 256);
+						}
+					}
+				}
+			}
+			else
+			{
+				using (DeflateStream deflateStream = new DeflateStream(response.GetResponseStream(), CompressionMode.Decompress))
+				{
+					using (StreamReader streamReader1 = new StreamReader(deflateStream, Encoding.UTF8))
+					{
+						char[] chrArray1 = new char[256];
+						int num2 = streamReader1.Read(chrArray1, 0, 256);
+						while (num2 > 0)
+						{
+							stringBuilder.Append(new string(chrArray1, 0, num2));
+							num2 = streamReader1.Read(chrArray1, 0, 256);
+						}
+					}
+				}
+			}
+			if (response.ContentType != null && response.ContentType.IndexOf("error") != -1)
+			{
+				throw new ErrorMsgException(ContractHelper.Deserialize<ErrorMsg>(stringBuilder.ToString()));
+			}
+			str = stringBuilder.ToString();
+			return str;
+		}
+
+		public static Stream ExecMethodStream(string serviceUri, string methodName, MemberInfo member, NameValueCollection parameters, int retryCount)
+		{
+			Stream responseStream;
+			Exception exception;
+			int i;
+			if (string.IsNullOrWhiteSpace(serviceUri))
+			{
+				throw new ArgumentNullException("serviceUri");
+			}
+			if (string.IsNullOrWhiteSpace(methodName))
+			{
+				throw new ArgumentNullException("methodName");
+			}
+			if (member == null)
+			{
+				throw new ArgumentNullException("member");
+			}
+			if (retryCount >= 1)
+			{
+				StringBuilder stringBuilder = new StringBuilder();
+				stringBuilder.Append(serviceUri);
+				stringBuilder.Append("?m=");
+				stringBuilder.Append(HttpUtility.UrlEncode(methodName));
+				string str = ContractHelper.GenParameters(parameters);
+				if (member != null)
+				{
+					stringBuilder.Append("&id=");
+					stringBuilder.Append(member.Id);
+					stringBuilder.Append("&s=");
+					stringBuilder.Append(ContractHelper.GetSignature(member, methodName, str));
+				}
+				exception = null;
+				for (i = 0; i < retryCount; i++)
+				{
+					try
+					{
+						HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(stringBuilder.ToString());
+						if (!string.IsNullOrWhiteSpace(str))
+						{
+							httpWebRequest.Method = "POST";
+							httpWebRequest.ContentType = "application/x-www-form-urlencoded";
+							using (Stream requestStream = httpWebRequest.GetRequestStream())
+							{
+								byte[] bytes = Encoding.UTF8.GetBytes(str);
+								requestStream.Write(bytes, 0, (int)bytes.Length);
+							}
+						}
+						responseStream = ((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream();
+					}
+					catch (ErrorMsgException)
+					{
+						throw;
+					}
+					catch (Exception exception1)
+					{
+						exception = exception1;
+						continue;
+					}
+					return responseStream;
+				}
+				if (exception != null)
+				{
+					throw exception;
+				}
+				throw new Exception("请求服务器时出现未知错误。");
+			}
+			else
+			{
+				throw new ArgumentOutOfRangeException("retryCount");
+			}
+		}
+
+		public static string GenParameters(NameValueCollection parameters)
+		{
+			StringBuilder stringBuilder = new StringBuilder();
+			if (parameters != null)
+			{
+				foreach (string key in parameters.Keys)
+				{
+					if (stringBuilder.Length > 0)
+					{
+						stringBuilder.Append('&');
+					}
+					stringBuilder.Append(key);
+					stringBuilder.Append('=');
+					stringBuilder.Append(HttpUtility.UrlEncode(parameters[key]));
+				}
+			}
+			return stringBuilder.ToString();
+		}
+
+		public static string GetSignature(MemberInfo member, string methodName, string requestContent)
+		{
+			string signature;
+			if (!string.IsNullOrEmpty(requestContent))
+			{
+				string[] methodName1 = new string[] { methodName, requestContent, member.Id.ToString(), member.Account, member.Password };
+				signature = ContractHelper.GetSignature(methodName1);
+			}
+			else
+			{
+				string[] methodName2 = new string[] { methodName, member.Id.ToString(), member.Account, member.Password };
+				signature = ContractHelper.GetSignature(methodName2);
+			}
+			return signature;
+		}
+
+		public static string GetSignature(params string[] parameters)
+		{
+			return ContractHelper.MD5(string.Concat(parameters));
+		}
+
+		public static string MD5(string inputStr)
+		{
+			string str = FormsAuthentication.HashPasswordForStoringInConfigFile(inputStr, "md5");
+			return str;
+		}
+
+		public static bool Contains<T>(this IEnumerable<T> items, Predicate<T> predicate)
+		{
+			if (items == null)
+			{
+				throw new ArgumentNullException("items");
+			}
+			if (predicate == null)
+			{
+				throw new ArgumentNullException("predicate");
+			}
+			foreach (T item in items)
+			{
+				if (predicate(item))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		public static IList<MemberMark> GetMarks(string Marks, MemberMark[] AllMarks)
+		{
+			IList<MemberMark> memberMarks = new List<MemberMark>();
+			if (!string.IsNullOrWhiteSpace(Marks))
+			{
+				string str = Marks;
+				char[] chrArray = new char[] { '|' };
+				string[] strArrays = (str != null ? str.Split(chrArray) : new string[0]);
+				for (int i = 0; i < strArrays.Length; i++)
+				{
+					string str1 = strArrays[i];
+					if (str1.IndexOf("A") < 0)
+					{
+						ContractHelper.GetMrak(AllMarks, str1, memberMarks, false);
+					}
+					else
+					{
+						strArrays[i] = str1.Replace("A", "");
+						ContractHelper.GetMrak(AllMarks, strArrays[i], memberMarks, true);
+					}
+				}
+			}
+			return memberMarks;
+		}
+
+		private static void GetMrak(MemberMark[] marks, string markStr, IList<MemberMark> list, bool isOnline)
+		{
+			DateTime dateTime;
+			string str = markStr;
+			string str1 = "";
+			string str2 = "";
+			string str3 = "";
+			int num = 0;
+			if (str.Length <= 10)
+			{
+				if (!str.Contains("-") && !str.Contains("+"))
+				{
+					num = Convert.ToInt32(str);
+				}
+				else
+				{
+					ContractHelper.getmark(0, str, ref str2, ref str3, out num);
+				}
+			}
+			else
+			{
+				str1 = str.Substring(0, 10);
+				if (!str.Contains("-") && !str.Contains("+"))
+				{
+					num = Convert.ToInt32(str.Substring(10));
+				}
+				else
+				{
+					ContractHelper.getmark(10, str, ref str2, ref str3, out num);
+				}
+			}
+			MemberMark memberMark = (!isOnline ? marks.FirstOrDefault<MemberMark>((MemberMark s) => s.LocalSeqId == num) : marks.FirstOrDefault<MemberMark>((MemberMark s) => s.SeqId == num));
+			if (memberMark != null)
+			{
+				MemberMark mark = memberMark.Clone(false);
+				if (!string.IsNullOrEmpty(str1))
+				{
+					mark.MarkDateTime = new DateTime?(DateTime.ParseExact(str1, "yyMMddHHmm", CultureInfo.CurrentCulture));
+				}
+				if (!string.IsNullOrEmpty(str2))
+				{
+					mark.Assembly = str2;
+					mark.ShortTitle = string.Concat(ContractHelper.DigitalConversion(mark.Assembly), mark.ShortTitle);
+				}
+				if (!string.IsNullOrEmpty(str3) && DateTime.TryParse(str3, out dateTime))
+				{
+					mark.ExpirationTime = new DateTime?(dateTime);
+				}
+				list.Add(mark);
+			}
+		}
+
+		private static void getmark(int idStart, string temp, ref string Assembly, ref string expirationTime, out int markId)
+		{
+			int num = temp.IndexOf("-");
+			int num1 = temp.IndexOf("+");
+			int num2 = (num > 0 ? num : num1);
+			string str = temp.Substring(idStart, num2 - idStart);
+			markId = Convert.ToInt32(str);
+			if (num > 0)
+			{
+				if (num1 <= 0)
+				{
+					Assembly = temp.Substring(num).Replace("-", "");
+				}
+				else
+				{
+					Assembly = temp.Substring(num, num1 - num).Replace("-", "");
+				}
+			}
+			if (num1 > 0)
+			{
+				expirationTime = temp.Substring(num1).Replace("+", "");
+			}
+		}
+
+		public static string DigitalConversion(string index)
+		{
+			string str;
+			if (index == "1")
+			{
+				str = "一";
+			}
+			else if (index == "2")
+			{
+				str = "二";
+			}
+			else if (index == "3")
+			{
+				str = "三";
+			}
+			else if (index == "4")
+			{
+				str = "四";
+			}
+			else if (index == "5")
+			{
+				str = "五";
+			}
+			else if (index == "6")
+			{
+				str = "六";
+			}
+			else if (index == "7")
+			{
+				str = "七";
+			}
+			else if (index == "8")
+			{
+				str = "八";
+			}
+			else if (index == "9")
+			{
+				str = "九";
+			}
+			else
+			{
+				str = (index == "0" ? "零" : index);
+			}
+			return str;
+		}
+
+		public static string marksJion(MemberMark[] marks)
+		{
+			string str;
+			if (marks != null)
+			{
+				List<string> strs = new List<string>();
+				MemberMark[] memberMarkArray = marks;
+				for (int i = 0; i < (int)memberMarkArray.Length; i++)
+				{
+					MemberMark memberMark = memberMarkArray[i];
+					strs.Add(string.Concat("A", (memberMark.MarkDateTime.HasValue ? memberMark.MarkDateTime.Value.ToString("yyMMddHHmm") : string.Empty), memberMark.SeqId.ToString(), (string.IsNullOrWhiteSpace(memberMark.Assembly) ? memberMark.Assembly : string.Concat("-", memberMark.Assembly)), (memberMark.ExpirationTime.HasValue ? string.Format("+{0}", memberMark.ExpirationTime) : null)));
+				}
+				str = string.Join("|", strs);
+			}
+			else
+			{
+				str = string.Empty;
+			}
+			return str;
+		}
+
+		public static string HiddenChars(this string source)
+		{
+			string str;
+			if (!string.IsNullOrWhiteSpace(source))
+			{
+				int num = source.IndexOf('@');
+				if (num == -1)
+				{
+					str = "";
+				}
+				else
+				{
+					str = source.Substring(num);
+					source = source.Substring(0, num);
+				}
+				int num1 = Math.Min(6, source.Length / 3);
+				str = string.Concat(source.Substring(0, num1).PadRight(source.Length - num1, '*'), source.Substring(source.Length - num1), str);
+			}
+			else
+			{
+				str = source;
+			}
+			return str;
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using JSON.GTA.API.Contract.Entity.Collection;
+using System.Collections.Generic;
+
+namespace JSON.GTA.API.Contract.Interface
+{
+    /// <summary>
+    /// 导入记录业务接口
+    /// </summary>
+    public interface IImportRecord
+    {
+        /// <summary>
+        /// 获取导入记录信息
+        /// </summary>
+        /// <param name="productId"></param>
+        /// <returns></returns>
+        List<ImportRecordInfo> GetList(int productId);
+    }
+}
