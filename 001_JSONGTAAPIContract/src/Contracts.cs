@@ -525,7 +525,29 @@ namespace JSON.GTA.API.Contract
 			return errors == SslPolicyErrors.None;
 		}
 
-		public static string ExecMethod(string serviceUri, string methodName, MemberInfo member, NameValueCollection parameters, int retryCount)
+		/// <summary>
+		/// 传输格式；调用方把它作为重试次数传入
+		/// </summary>
+		public enum TransFormat : byte
+		{
+			Json = 1,
+			Base64 = 2
+		}
+
+		/// <summary>
+		/// 结果类型；调用方把它作为重试次数传入
+		/// </summary>
+		public enum ResultType
+		{
+			List = 1
+		}
+
+		public static string ExecMethod(string serviceUri, string methodName, MemberInfo member, NameValueCollection parameters, GertMethodType methodType)
+		{
+			return ContractHelper.ExecMethod(serviceUri, methodName, member, parameters);
+		}
+
+		public static string ExecMethod(string serviceUri, string methodName, MemberInfo member, NameValueCollection parameters = null, int retryCount = 1)
 		{
 			Exception exception;
 			int i;

@@ -16,6 +16,7 @@ namespace JSON.GTA.API.Contract
         [EnumMember] Conflict = 4,
         [EnumMember] NoMoney = 5,
         [EnumMember] NoPurchase = 6,
+        [EnumMember] ParameterEmptyError = 7,
         /// <summary>
         /// Unlicensed is 255, the largest byte value, so no member can be added above it.
         /// </summary>

@@ -10,7 +10,7 @@ namespace JSON.GTA.API.Contract
     /// </summary>
     public class InventoryClient : IInventory
     {
-        private readonly System.Reflection.MemberInfo _member;
+        private readonly MemberInfo _member;
         private readonly string _serviceUrl;
 
         /// <summary>
@@ -18,7 +18,7 @@ namespace JSON.GTA.API.Contract
         /// </summary>
         /// <param name="serviceUrl">服务器URL</param>
         /// <param name="member">接口扩展</param>
-        public InventoryClient(string serviceUrl, System.Reflection.MemberInfo member)
+        public InventoryClient(string serviceUrl, MemberInfo member)
         {
             this._serviceUrl = serviceUrl + "Inventory.ashx";
             // Every call passes this same member to ContractHelper.ExecMethod alongside the

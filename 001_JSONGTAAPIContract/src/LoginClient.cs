@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using Newtonsoft;
-using JSON.WeChat.TicketReader.Helper;
-using JSON.Core;
 using Newtonsoft.Json;
 using JSON.GTA.API.Contract.Entity;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using ProductType = JSON.WeChat.ProductType;
 
 namespace JSON.GTA.API.Contract
 {

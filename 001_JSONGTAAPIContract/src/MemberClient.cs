@@ -1,4 +1,3 @@
-using JSON.WeChat.Clients;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using ProductType = JSON.WeChat.ProductType;
 
 namespace JSON.GTA.API.Contract
 {

@@ -259,5 +259,10 @@ namespace JSON.GTA.API.Contract
         /// </summary>
         [Display(Name = "速卖通海外托管跨境")]
         AliHwCBChoice,
+        /// <summary>
+        /// 全部
+        /// </summary>
+        [Display(Name = "全部")]
+        All = 255
     }
 }

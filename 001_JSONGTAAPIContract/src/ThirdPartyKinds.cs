@@ -25,6 +25,10 @@ namespace JSON.GTA.API.Contract
         /// 微信登录
         ///</summary>
         WeiXin,
+        ///<summary>
+        /// 未知，即 None
+        ///</summary>
+        Unknown = None,
     }
 
 }

@@ -32,5 +32,10 @@ namespace JSON.GTA.API.Contract
         /// 登录
         ///</summary>
         Login,
+
+        ///<summary>
+        /// 未知，即 None
+        ///</summary>
+        Unknown = None,
     }
 }

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace JSON.GTA.API.Contract.Entity
+{
+    [DataContract]
+    public class MemberWechatConfig
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace JSON.GW.API.WeChat.Entity
+{
+    public enum ShopType
+    {
+        Unknown = 0
+    }
+}

@@ -1,0 +1,6 @@
+namespace JSON.GTA.API.Infrastructure
+{
+    public interface IPlatformProduct
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace JSON.GTA.API.Contract
+{
+    [DataContract]
+    public class StorageConditions
+    {
+    }
+}

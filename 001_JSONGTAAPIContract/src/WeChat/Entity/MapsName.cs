@@ -1,0 +1,6 @@
+namespace JSON.WeChat.Entity
+{
+    public enum MapsName
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace JSON.WeChat.Entity
+{
+    [DataContract]
+    public class WeChatUserInfo
+    {
+    }
+}
