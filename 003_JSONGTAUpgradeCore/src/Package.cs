@@ -420,6 +420,7 @@ namespace JSON.GTA.Upgrade.Core
                         }
 
                         await Utility.BackupOverwrittenFiles(app_root_dir, extract_folder, _backup_dir, cancellationToken, step_progress);
+                        backup_dir = _backup_dir;
                     }
                 }
                 catch
