@@ -10,6 +10,7 @@ namespace JSON.GTA.Startup
     public static class ApiClient
     {
         static string _apiUri;
+        static string _updateUri;
 
 
         public static void OptimalRoute()
@@ -21,6 +22,18 @@ namespace JSON.GTA.Startup
             {
                 _apiUri = "https://api.example/";
             }
+            // The update manifests' address is read here too, before any request is made, and
+            // falls back to the built-in address the same way.
+            _updateUri = ConfigurationManager.AppSettings["updateUri"];
+            if (string.IsNullOrWhiteSpace(_updateUri))
+            {
+                _updateUri = "https://updates.example/UpdatePackage/";
+            }
+        }
+
+        public static string GetUpdateUri()
+        {
+            return _updateUri;
         }
 
 

@@ -1,5 +1,7 @@
 using JSON.GTA.API.Contract;
 using JSON.GTA.Upgrade.Core;
+using JSON.GTA.Upgrade.Core.Progress;
+using Package = JSON.GTA.Upgrade.Core.Package;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -135,7 +137,7 @@ namespace JSON.GTA.Startup
             // Fetches the target manifest, diffs it against the working folder, and applies only
             // the differences.
             Package package_new = null;
-            string package_url = "https://updates.example/UpdatePackage/" + version + ".json";
+            string package_url = ApiClient.GetUpdateUri() + version + ".json";
             try
             {
                 package_new = await Package.FromUrlAsync(package_url);

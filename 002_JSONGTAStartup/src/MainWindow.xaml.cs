@@ -1,6 +1,7 @@
 using JSON.GTA.API.Contract;
 using JSON.GTA.Startup.Properties;
 using JSON.GTA.Upgrade.Core;
+using JSON.GTA.Upgrade.Core.Progress;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using GtaApiStub;
 using JSON.GTA.API.Contract;
+using JSON.GTA.Startup;
 
 namespace JSON.GTA.Tests
 {
@@ -23,6 +24,10 @@ namespace JSON.GTA.Tests
 
         private static GtaApiStub.GtaApiStub Start()
         {
+            // The launcher reads its settings before it makes any request (MainWindow calls
+            // OptimalRoute first). So does this run: under the test host on Mono, the first posted
+            // request leaves ConfigurationManager's appSettings empty.
+            ApiClient.OptimalRoute();
             Directory.CreateDirectory(DataDir);
             File.WriteAllText(Path.Combine(DataDir, "members.txt"), "42 tester test-password\n3 GTA MEMBER_PASSWORD_PLACEHOLDER\n");
             var server = new GtaApiStub.GtaApiStub(ApiUri, DataDir);

@@ -167,9 +167,9 @@ namespace JSON.GTA.Tests
         /// Builds a package of the given files into a new folder under the stand-in's www/ and
         /// returns its manifest's address.
         /// </summary>
-        internal static string Serve(IDictionary<string, string> files, string version, string manifestName = "packageinfo.json")
+        internal static string Serve(IDictionary<string, string> files, string version, string manifestName = "packageinfo.json", string name = null)
         {
-            var name = "up-" + Guid.NewGuid().ToString("N");
+            name = name ?? "up-" + Guid.NewGuid().ToString("N");
             var outDir = Path.Combine(Stub.DataDir, "www", name);
             new PackageBuilder(TestFolders.Create(files), PackageIgnore.Empty).Build(version, Stub.ApiUri + name + "/", outDir);
             if (manifestName != "packageinfo.json")
