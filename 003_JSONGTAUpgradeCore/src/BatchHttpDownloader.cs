@@ -13,7 +13,10 @@ namespace JSON.GTA.Upgrade.Core
     /// </summary>
     public class BatchHttpDownloader
     {
-        private static readonly HttpClient Http = new HttpClient();
+        /// <summary>
+        /// The library's one HttpClient, also for the manifests (PackageInfo.FromUrlAsync)
+        /// </summary>
+        internal static readonly HttpClient Http = new HttpClient();
 
         public async Task<List<DownloadResult>> DownloadFilesAsync(List<KeyValuePair<string, string>> files, int maxConcurrentDownloads, bool overwrite, CancellationToken cancellationToken, IProgress<DownloadProgress> progress)
         {

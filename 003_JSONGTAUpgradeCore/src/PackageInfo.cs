@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -18,8 +17,6 @@ namespace JSON.GTA.Upgrade.Core
         /// 没有或读不了包信息文件时的包信息
         /// </summary>
         public static readonly PackageInfo Empty = new PackageInfo();
-
-        private static readonly HttpClient Http = new HttpClient();
 
         public string Version { get; set; }
 
@@ -43,7 +40,7 @@ namespace JSON.GTA.Upgrade.Core
 
         public static async Task<PackageInfo> FromUrlAsync(string url, CancellationToken cancellationToken)
         {
-            using (var response = await Http.GetAsync(url, cancellationToken))
+            using (var response = await BatchHttpDownloader.Http.GetAsync(url, cancellationToken))
             {
                 response.EnsureSuccessStatusCode();
                 var json = await response.Content.ReadAsStringAsync();

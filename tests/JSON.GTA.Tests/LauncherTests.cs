@@ -33,14 +33,12 @@ namespace JSON.GTA.Tests
 
         private static string InstallApp()
         {
-            var appDir = TestFolders.Create(new Dictionary<string, string>
+            var appDir = TestFolders.Installed(new Dictionary<string, string>
             {
                 ["JSON.GTA.View.exe"] = "view 1.0.0",
                 ["lib/core.dll"] = "core 1.0.0",
                 ["Settings/LoginIdRecord.txt"] = "77",
-            });
-            new PackageBuilder(appDir, new PackageIgnore("Settings/")).Build("1.0.0", "http://unused/", appDir + "-v1");
-            File.Copy(Path.Combine(appDir + "-v1", "packageinfo.json"), Path.Combine(appDir, "packageinfo.json"));
+            }, new PackageIgnore("Settings/"));
             Environment.CurrentDirectory = appDir;
             Assert.Equal("1.0.0", CurrentVersion());
             // The stand-in's start ran ApiClient.OptimalRoute, which App.config points at it.

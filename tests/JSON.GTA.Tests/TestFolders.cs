@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using JSON.GTA.Upgrade.Core;
 using Xunit;
 
 namespace JSON.GTA.Tests
@@ -27,6 +28,17 @@ namespace JSON.GTA.Tests
             }
             Directory.CreateDirectory(dir);
             return dir;
+        }
+
+        /// <summary>
+        /// A new app folder holding the given files and its packageinfo.json at version 1.0.0.
+        /// </summary>
+        public static string Installed(IDictionary<string, string> files, PackageIgnore ignore)
+        {
+            var appDir = Create(files);
+            new PackageBuilder(appDir, ignore).Build("1.0.0", "http://unused/", appDir + "-v1");
+            File.Copy(Path.Combine(appDir + "-v1", Package.Default_FileName), Path.Combine(appDir, Package.Default_FileName));
+            return appDir;
         }
 
         public static void Write(string path, string content)

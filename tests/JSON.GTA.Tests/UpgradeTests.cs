@@ -156,9 +156,7 @@ namespace JSON.GTA.Tests
         /// </summary>
         private static string InstalledApp()
         {
-            var appDir = TestFolders.Create(new Dictionary<string, string> { ["a.txt"] = "same", ["c.dll"] = "code v1" });
-            new PackageBuilder(appDir, PackageIgnore.Empty).Build("1.0.0", "http://unused/", appDir + "-v1");
-            File.Copy(Path.Combine(appDir + "-v1", "packageinfo.json"), Path.Combine(appDir, "packageinfo.json"));
+            var appDir = TestFolders.Installed(new Dictionary<string, string> { ["a.txt"] = "same", ["c.dll"] = "code v1" }, PackageIgnore.Empty);
             Environment.CurrentDirectory = appDir;
             return appDir;
         }
