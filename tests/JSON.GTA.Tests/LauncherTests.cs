@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using JSON.GTA.Startup;
@@ -138,6 +140,22 @@ namespace JSON.GTA.Tests
 
             var report = Assert.Single(progress.Items);
             Assert.Equal("获取更新包" + Stub.ApiUri + "UpdatePackage/9.9.9.json失败，请联系客服！", report.Subject);
+        }
+    }
+
+    public class LauncherStartTests
+    {
+        /// <summary>
+        /// App.xaml's StartupUri "MainWindow.xaml" is looked up at the root of the exe's resources.
+        /// </summary>
+        [Fact]
+        public void The_start_page_is_compiled_at_the_root_of_the_resources()
+        {
+            var assembly = typeof(ApiClient).Assembly;
+            using (var reader = new ResourceReader(assembly.GetManifestResourceStream("JSON.GTA.Startup.g.resources")))
+            {
+                Assert.Contains("mainwindow.baml", reader.Cast<DictionaryEntry>().Select(e => (string)e.Key));
+            }
         }
     }
 }
