@@ -544,10 +544,10 @@ namespace JSON.GTA.API.Contract
 
 		public static string ExecMethod(string serviceUri, string methodName, MemberInfo member, NameValueCollection parameters, GertMethodType methodType)
 		{
-			return ContractHelper.ExecMethod(serviceUri, methodName, member, parameters);
+			return ContractHelper.ExecMethod(serviceUri, methodName, member, parameters, 1, methodType);
 		}
 
-		public static string ExecMethod(string serviceUri, string methodName, MemberInfo member, NameValueCollection parameters = null, int retryCount = 1)
+		public static string ExecMethod(string serviceUri, string methodName, MemberInfo member, NameValueCollection parameters = null, int retryCount = 1, GertMethodType? methodType = null)
 		{
 			Exception exception;
 			int i;
@@ -577,6 +577,11 @@ namespace JSON.GTA.API.Contract
 					stringBuilder.Append("&s=");
 					stringBuilder.Append(ContractHelper.GetSignature(member, methodName, str));
 				}
+				if (methodType == GertMethodType.Get && !string.IsNullOrEmpty(str))
+				{
+					stringBuilder.Append(_ampersandChar);
+					stringBuilder.Append(str);
+				}
 				exception = null;
 				for (i = 0; i < retryCount; i++)
 				{
@@ -586,7 +591,7 @@ namespace JSON.GTA.API.Contract
 						ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(ContractHelper.CheckValidationResult);
 						HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(stringBuilder.ToString());
 						httpWebRequest.Headers["Accept-Encoding"] = "gzip, deflate";
-						if (!string.IsNullOrWhiteSpace(str))
+						if (methodType == GertMethodType.Post || methodType == null && !string.IsNullOrWhiteSpace(str))
 						{
 							httpWebRequest.Method = "POST";
 							httpWebRequest.ContentType = "application/x-www-form-urlencoded";

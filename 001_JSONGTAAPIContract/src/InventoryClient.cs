@@ -1343,9 +1343,7 @@ namespace JSON.GTA.API.Contract
             // it under "skuCode"; the key names must match what each server method reads.
             requestParams["searchValue"] = searchValue;
             requestParams["orderBy"] = orderBy.ToString();
-            // The same key is written twice with the same value, so the second assignment has no
-            // effect, and the sku argument is never added to the request at all.
-            requestParams["orderBy"] = orderBy.ToString();
+            requestParams["sku"] = sku;
             requestParams["productId"] = productId?.ToString();
             requestParams["searchType"] = searchType.ToString();
             return ContractHelper.Deserialize<ListResult<InventoryEntity>>(ContractHelper.ExecMethod(_serviceUrl, "GetInventoryRecord2", _member, requestParams));

@@ -24,17 +24,23 @@ namespace GtaApiStub
     {
         public string Handler { get; set; }
 
+        /// <summary>
+        /// The HTTP method: GET or POST.
+        /// </summary>
+        public string HttpMethod { get; set; }
+
         public string Method { get; set; }
 
         public int MemberId { get; set; }
 
         /// <summary>
-        /// The request body as sent: form fields or a JSON text.
+        /// The request body as sent: form fields or a JSON text; for a GET, the query's fields
+        /// other than m, id and s, which the signature covers as it does a body.
         /// </summary>
         public string Body { get; set; }
 
         /// <summary>
-        /// The form fields of the body, decoded; empty for a JSON body.
+        /// The form fields of the body (or a GET's query), decoded; empty for a JSON body.
         /// </summary>
         public NameValueCollection Parameters { get; set; }
 
@@ -43,7 +49,7 @@ namespace GtaApiStub
             var parameters = Parameters.Count > 0
                 ? string.Join(" ", Parameters.AllKeys.Select(k => k + "=" + Parameters[k]))
                 : Body;
-            return $"{Handler} {Method} member={MemberId} {parameters}";
+            return $"{HttpMethod} {Handler} {Method} member={MemberId} {parameters}";
         }
     }
 
@@ -136,15 +142,22 @@ namespace GtaApiStub
             {
                 body = reader.ReadToEnd();
             }
+            var isGet = request.HttpMethod == "GET";
+            if (isGet)
+            {
+                var query = request.RawUrl.IndexOf('?') < 0 ? "" : request.RawUrl.Substring(request.RawUrl.IndexOf('?') + 1);
+                body = string.Join("&", query.Split('&').Where(field => !new[] { "m", "id", "s" }.Contains(field.Split('=')[0])));
+            }
             var method = request.QueryString["m"] ?? "";
             int.TryParse(request.QueryString["id"], out int memberId);
             var call = new StubCall
             {
                 Handler = handler,
+                HttpMethod = request.HttpMethod,
                 Method = method,
                 MemberId = memberId,
                 Body = body,
-                Parameters = (request.ContentType ?? "").Contains("x-www-form-urlencoded")
+                Parameters = isGet || (request.ContentType ?? "").Contains("x-www-form-urlencoded")
                     ? HttpUtility.ParseQueryString(body)
                     : new NameValueCollection()
             };

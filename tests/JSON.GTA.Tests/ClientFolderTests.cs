@@ -23,16 +23,19 @@ namespace JSON.GTA.Tests
         public void AuthorizationClient_GetCode()
         {
             Stub.Reply("Authorization", "GetCode", "\"code-55\"");
+            // The reply comes back only when the stand-in accepted the signature over the query.
             Assert.Equal("code-55", new AuthorizationClient(Uri, Member).GetCode(55));
-            Assert.Equal("55", Stub.LastCall("Authorization", "GetCode").Parameters["Identification"]);
+            var call = Stub.LastCall("Authorization", "GetCode");
+            Assert.Equal("GET", call.HttpMethod);
+            Assert.Equal("Identification=55", call.Body);
         }
 
         [Fact]
-        public void BarcodePrintingClient_Delete()
+        public void BarcodePrintingClient_GetList_posts_without_fields()
         {
-            Stub.Reply("BarcodePrinting", "Delete", "true");
-            Assert.True(new BarcodePrintingClient(Uri, Member).Delete(81));
-            Assert.Equal("81", Stub.LastCall("BarcodePrinting", "Delete").Parameters["Id"]);
+            Stub.Reply("BarcodePrinting", "GetList", "[{\"Id\":81}]");
+            Assert.Equal(81, Assert.Single(new BarcodePrintingClient(Uri, Member).GetList()).Id);
+            Assert.Equal("POST", Stub.LastCall("BarcodePrinting", "GetList").HttpMethod);
         }
 
         [Fact]

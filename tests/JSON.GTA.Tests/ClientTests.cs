@@ -89,6 +89,16 @@ namespace JSON.GTA.Tests
         }
 
         [Fact]
+        public void InventoryClient_GetInventoryRecord2_sends_its_sku()
+        {
+            Stub.Reply("Inventory", "GetInventoryRecord2", "{}");
+            new InventoryClient(Uri, Member).GetInventoryRecord2(1, 10, "red", OrderBy.Desc, "SKU-9", null, InventorySearchType.Sku);
+            var call = Stub.LastCall("Inventory", "GetInventoryRecord2");
+            Assert.Equal("SKU-9", call.Parameters["sku"]);
+            Assert.Equal("Desc", call.Parameters["orderBy"]);
+        }
+
+        [Fact]
         public void LogisticsClient_GetAccounts_with_the_list_result_type()
         {
             Stub.Reply("Logistics", "GetAccounts", "[{},{}]");
