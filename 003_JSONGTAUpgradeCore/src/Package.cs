@@ -91,7 +91,7 @@ namespace JSON.GTA.Upgrade.Core
             var failes = Enumerable.Empty<FileRecord>();
             if (!str_files.Any())
             {
-                str_files = Directory.GetFiles(directoryPath, "*", SearchOption.AllDirectories);
+                str_files = Directory.GetFiles(Path.GetFullPath(directoryPath), "*", SearchOption.AllDirectories);
             }
 
             if (packageIgnore is null)

@@ -24,12 +24,13 @@ namespace JSON.GTA.Tests
         };
 
         [Fact]
-        public void Build_zips_each_content_once_and_writes_the_manifest()
+        public void Build_from_a_relative_folder_zips_each_content_once_and_writes_the_manifest()
         {
             var appDir = TestFolders.Create(AppV1);
             var outDir = Path.Combine(appDir, "..", Path.GetFileName(appDir) + "-out");
+            Environment.CurrentDirectory = Path.GetDirectoryName(appDir);
 
-            new PackageBuilder(appDir, new PackageIgnore("logs/", "[user.cfg]")).Build("1.0.0", "http://host/", outDir);
+            new PackageBuilder(Path.GetFileName(appDir), new PackageIgnore("logs/", "[user.cfg]")).Build("1.0.0", "http://host/", outDir);
 
             var manifest = JObject.Parse(File.ReadAllText(Path.Combine(outDir, "packageinfo.json")));
             Assert.Equal("1.0.0", (string)manifest["Version"]);
