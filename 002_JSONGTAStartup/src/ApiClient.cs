@@ -1,16 +1,18 @@
+using System;
 using System.Configuration;
 using JSON.GTA.API.Contract;
 
 namespace JSON.GTA.Startup
 {
     /// <summary>
-    /// Holds the API base address for the launcher; OptimalRoute must run before GetApiUri, or
-    /// callers get null.
+    /// Holds the API base address and the launcher's member, both from the settings; OptimalRoute
+    /// must run before GetApiUri or GetLoginMemberInfo, or callers get null.
     /// </summary>
     public static class ApiClient
     {
         static string _apiUri;
         static string _updateUri;
+        static MemberInfo _loginMemberInfo;
 
 
         public static void OptimalRoute()
@@ -29,6 +31,9 @@ namespace JSON.GTA.Startup
             {
                 _updateUri = "https://updates.example/UpdatePackage/";
             }
+            // The member that asks for the version is a setting too, so that it can change
+            // without a new build.
+            _loginMemberInfo = new MemberInfo(Convert.ToInt32(ConfigurationManager.AppSettings["memberId"]), ConfigurationManager.AppSettings["memberAccount"], ConfigurationManager.AppSettings["memberPassword"]);
         }
 
         public static string GetUpdateUri()
@@ -44,7 +49,7 @@ namespace JSON.GTA.Startup
 
         public static MemberInfo GetLoginMemberInfo()
         {
-            return new MemberInfo(3, "GTA", "MEMBER_PASSWORD_PLACEHOLDER");
+            return _loginMemberInfo;
         }
 
         public static LoginClient GetLoginClient()

@@ -12,6 +12,9 @@ namespace JSON.GTA.Startup
     {
         protected override void OnStartup(StartupEventArgs e)
         {
+            // The launcher works in its own folder (packageinfo.json, the upgrade, the assistant's
+            // exe), whatever folder it was started from.
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             //关键代码Start
             var process = RuningInstance();
             if (process != null)

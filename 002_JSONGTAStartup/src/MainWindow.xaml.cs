@@ -101,8 +101,11 @@ namespace JSON.GTA.Startup
                 {
                     if (version_info.MustUpdate)
                     {
-                        // Required updates run without asking; optional ones show the prompt and
-                        // keep versionId for the Update button.
+                        // Required updates run without asking, in -check mode after ending the
+                        // running assistant as the Update button does; optional ones show the
+                        // prompt and keep versionId for the Update button.
+                        if (_check)
+                            GetViewProcess()?.Kill();
                         await Upgrade(version_info.VersionId);
                     }
                     else
@@ -344,9 +347,9 @@ namespace JSON.GTA.Startup
                 try
                 {
                     // In -check mode the running assistant must be ended before files are
-                    // replaced; a null result throws here and is reported as a failure to end it.
+                    // replaced; when none is running there is nothing to end.
                     var process = GetViewProcess();
-                    process.Kill();
+                    process?.Kill();
                 }
                 catch (Exception ex)
                 {

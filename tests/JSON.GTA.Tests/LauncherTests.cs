@@ -64,7 +64,8 @@ namespace JSON.GTA.Tests
             Assert.Null(await Helper.Check());
 
             var call = Stub.LastCall("DoWork", "QueryUserVersion");
-            Assert.Equal(3, call.MemberId);
+            // The member of the settings, whose signature the stand-in accepted.
+            Assert.Equal(7, call.MemberId);
             var request = JObject.Parse(call.Parameters["request"]);
             Assert.Equal(77, (int)request["MemberId"]);
             Assert.Equal("1.0.0", (string)request["CurrentVersion"]);

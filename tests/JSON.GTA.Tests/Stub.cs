@@ -29,7 +29,7 @@ namespace JSON.GTA.Tests
             // request leaves ConfigurationManager's appSettings empty.
             ApiClient.OptimalRoute();
             Directory.CreateDirectory(DataDir);
-            File.WriteAllText(Path.Combine(DataDir, "members.txt"), "42 tester test-password\n3 GTA MEMBER_PASSWORD_PLACEHOLDER\n");
+            File.WriteAllText(Path.Combine(DataDir, "members.txt"), "42 tester test-password\n7 launcher launcher-password\n");
             var server = new GtaApiStub.GtaApiStub(ApiUri, DataDir);
             server.Start();
             AppDomain.CurrentDomain.ProcessExit += (s, e) => server.Dispose();
