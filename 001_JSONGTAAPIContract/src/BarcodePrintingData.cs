@@ -72,7 +72,7 @@ namespace JSON.GTA.API.Contract
                 }
             }
         }
-        private int _fontZoom;
+        private int _fontZoom = 13;
         public int FontZoom
         {
             get

@@ -862,7 +862,8 @@ namespace JSON.GTA.API.Contract
 			string str2 = "";
 			string str3 = "";
 			int num = 0;
-			if (str.Length <= 10)
+			// The date (yyMMddHHmm) is there only when the part before "-" or "+" is longer than an id.
+			if (str.Split('-', '+')[0].Length <= 10)
 			{
 				if (!str.Contains("-") && !str.Contains("+"))
 				{

@@ -21,10 +21,6 @@ namespace JSON.GTA.API.Contract
         /// Unlicensed is 255, the largest byte value, so no member can be added above it.
         /// </summary>
         [EnumMember] Unlicensed = 255,
-        /// <summary>
-        /// UnAuthAlibaba has no EnumMember attribute, so it is left out of data-contract
-        /// serialization of this enum.
-        /// </summary>
-        UnAuthAlibaba = 8,
+        [EnumMember] UnAuthAlibaba = 8,
     }
 }

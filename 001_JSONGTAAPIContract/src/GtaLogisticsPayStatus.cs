@@ -12,19 +12,19 @@ namespace JSON.GTA.API.Contract
         /// <summary>
         /// 未支付
         /// </summary>
-        [Display(Name = "未支付")]
+        [Display(Name = "未支付"), EnumMember]
         NotPayment = 0,
 
         /// <summary>
         /// 已支付
         /// </summary>
-        [Display(Name = "已支付")]
+        [Display(Name = "已支付"), EnumMember]
         HasPayment = 1,
 
         /// <summary>
         /// 支付中
         /// </summary>
-        [Display(Name = "支付中")]
+        [Display(Name = "支付中"), EnumMember]
         Paying = 2
     }
 }

@@ -39,6 +39,15 @@ namespace JSON.GTA.Tests
         }
 
         [Fact]
+        public void BarcodePrintingClient_Add_sends_the_font_zoom_of_a_new_template()
+        {
+            Stub.Reply("BarcodePrinting", "Add", "true");
+            Assert.True(new BarcodePrintingClient(Uri, Member).Add(new BarcodePrintingData()));
+            // FontSize 13 over one column.
+            Assert.Contains("\"FontZoom\":13", Stub.LastCall("BarcodePrinting", "Add").Parameters["data"]);
+        }
+
+        [Fact]
         public void CollectionBoxClient_Exists()
         {
             Stub.Reply("CollectionBox", "Exists", "true");

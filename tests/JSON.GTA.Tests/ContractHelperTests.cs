@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using System.Text;
 using JSON.GTA.API.Contract;
@@ -51,6 +53,27 @@ namespace JSON.GTA.Tests
             Assert.Equal(mark.MarkDateTime, back[0].MarkDateTime);
             Assert.Equal("二蓝", back[0].ShortTitle);
             Assert.Equal(string.Empty, ContractHelper.marksJion(null));
+
+            // An expiry without a date: the text is longer than ten characters and holds no date.
+            var expiring = new MemberMark { SeqId = 11, ExpirationTime = new DateTime(2025, 3, 1, 8, 0, 0) };
+            var read = Assert.Single(ContractHelper.GetMarks(ContractHelper.marksJion(new[] { expiring }), AllMarks));
+            Assert.Null(read.MarkDateTime);
+            Assert.Equal(expiring.ExpirationTime, read.ExpirationTime);
+        }
+
+        [Fact]
+        public void The_data_contract_serializer_takes_every_error_type_and_pay_status()
+        {
+            foreach (var value in Enum.GetValues(typeof(ErrorType)).Cast<object>().Concat(Enum.GetValues(typeof(GtaLogisticsPayStatus)).Cast<object>()))
+            {
+                var serializer = new DataContractSerializer(value.GetType());
+                using (var stream = new MemoryStream())
+                {
+                    serializer.WriteObject(stream, value);
+                    stream.Position = 0;
+                    Assert.Equal(value, serializer.ReadObject(stream));
+                }
+            }
         }
 
         [Fact]

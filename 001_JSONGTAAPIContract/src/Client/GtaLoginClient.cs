@@ -122,7 +122,7 @@ namespace JSON.GTA.API.Contract.Client
 	        {
 		        { "shopId", shopId.ToString() },
 		        { "sellerId", sellerId.ToString() },
-		        { "aliChannel", aliChannel.ToString() },
+		        { "aliChannel", aliChannel },
 		        { "channelSellerId", channelSellerId.ToString() }
 	        };
 	        return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "UpdateSellerId", this._member, nameValueCollections, 1));
