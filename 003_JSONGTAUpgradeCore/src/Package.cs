@@ -180,7 +180,7 @@ namespace JSON.GTA.Upgrade.Core
             {
                 if (dp.ProgressPercentage >= 100)
                 {
-                    current_downloaded++;
+                    Interlocked.Increment(ref current_downloaded);
                 }
 
                 progress?.Report(new StepProgress
