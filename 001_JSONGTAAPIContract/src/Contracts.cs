@@ -32,48 +32,44 @@ namespace JSON.GTA.API.Contract
 
 		public bool UploadOrders(int shopId, SmtOrder[] orderList)
 		{
-			bool flag;
 			if (shopId <= 0)
 			{
 				throw new ArgumentNullException("shopId");
 			}
-			if (orderList != null && (int)orderList.Length != 0)
+			if (orderList != null && orderList.Length != 0)
 			{
-				NameValueCollection nameValueCollections = new NameValueCollection()
+				NameValueCollection parameters = new NameValueCollection()
 				{
 					["shopId"] = shopId.ToString(),
 					["orderList"] = ContractHelper.Serialize<SmtOrder[]>(orderList)
 				};
-				flag = bool.Parse(ContractHelper.ExecMethod(this._serviceUrl, "Trade.UploadOrders", this._member, nameValueCollections, 3));
+				return bool.Parse(ContractHelper.ExecMethod(this._serviceUrl, "Trade.UploadOrders", this._member, parameters, 3));
 			}
 			else
 			{
 				throw new ArgumentNullException("orderList");
 			}
-			return flag;
 		}
 
 		public bool UploadBuyers(int shopId, SmtBuyer[] buyerList)
 		{
-			bool flag;
 			if (shopId <= 0)
 			{
 				throw new ArgumentNullException("shopId");
 			}
-			if (buyerList != null && (int)buyerList.Length != 0)
+			if (buyerList != null && buyerList.Length != 0)
 			{
-				NameValueCollection nameValueCollections = new NameValueCollection()
+				NameValueCollection parameters = new NameValueCollection()
 				{
 					["shopId"] = shopId.ToString(),
 					["buyerList"] = ContractHelper.Serialize<SmtBuyer[]>(buyerList)
 				};
-				flag = bool.Parse(ContractHelper.ExecMethod(this._serviceUrl, "Trade.UploadBuyers", this._member, nameValueCollections, 3));
+				return bool.Parse(ContractHelper.ExecMethod(this._serviceUrl, "Trade.UploadBuyers", this._member, parameters, 3));
 			}
 			else
 			{
 				throw new ArgumentNullException("buyerList");
 			}
-			return flag;
 		}
 
 		public SmtBuyer[] UploadBuyers2(int shopId, SmtBuyer[] buyerList)
@@ -82,21 +78,20 @@ namespace JSON.GTA.API.Contract
 			{
 				throw new ArgumentNullException("shopId");
 			}
-			if (buyerList == null || (int)buyerList.Length == 0)
+			if (buyerList == null || buyerList.Length == 0)
 			{
 				throw new ArgumentNullException("buyerList");
 			}
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				["shopId"] = shopId.ToString(),
 				["buyerList"] = ContractHelper.Serialize<SmtBuyer[]>(buyerList)
 			};
-			return ContractHelper.Deserialize<SmtBuyer[]>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.UploadBuyers2", this._member, nameValueCollections, 3));
+			return ContractHelper.Deserialize<SmtBuyer[]>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.UploadBuyers2", this._member, parameters, 3));
 		}
 
 		public ListResult<SmtBuyer> GetBuyers(int pageIndex, int pageSize, int shopId, string searchValue, SortFieldForBuyer sortField, OrderBy orderBy)
 		{
-			ListResult<SmtBuyer> listResult;
 			if (pageIndex <= 0)
 			{
 				throw new ArgumentNullException("pageIndex");
@@ -107,7 +102,7 @@ namespace JSON.GTA.API.Contract
 				{
 					throw new ArgumentNullException("shopId");
 				}
-				NameValueCollection nameValueCollections = new NameValueCollection()
+				NameValueCollection parameters = new NameValueCollection()
 				{
 					["pageIndex"] = pageIndex.ToString(),
 					["pageSize"] = pageSize.ToString(),
@@ -116,13 +111,12 @@ namespace JSON.GTA.API.Contract
 					["sortField"] = sortField.ToString(),
 					["orderBy"] = orderBy.ToString()
 				};
-				listResult = ContractHelper.Deserialize<ListResult<SmtBuyer>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyers", this._member, nameValueCollections, 3));
+				return ContractHelper.Deserialize<ListResult<SmtBuyer>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyers", this._member, parameters, 3));
 			}
 			else
 			{
 				throw new ArgumentOutOfRangeException("pageSize");
 			}
-			return listResult;
 		}
 
 		public SmtBuyer[] GetBuyersForEmpty(int shopId)
@@ -131,11 +125,11 @@ namespace JSON.GTA.API.Contract
 			{
 				throw new ArgumentNullException("shopId");
 			}
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				["shopId"] = shopId.ToString()
 			};
-			return ContractHelper.Deserialize<SmtBuyer[]>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyersForEmpty", this._member, nameValueCollections, 3));
+			return ContractHelper.Deserialize<SmtBuyer[]>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyersForEmpty", this._member, parameters, 3));
 		}
 
 		public SmtBuyer GetBuyer(int shopId, string buyerLoginId)
@@ -148,35 +142,33 @@ namespace JSON.GTA.API.Contract
 			{
 				throw new ArgumentNullException("buyerLoginId");
 			}
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				["shopId"] = shopId.ToString(),
 				["buyerLoginId"] = buyerLoginId
 			};
-			return ContractHelper.Deserialize<SmtBuyer>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyer", this._member, nameValueCollections, 3));
+			return ContractHelper.Deserialize<SmtBuyer>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyer", this._member, parameters, 3));
 		}
 
 		public SmtOrder[] GetOrders(int shopId, string buyerLoginId)
 		{
-			SmtOrder[] smtOrderArray;
 			if (shopId <= 0)
 			{
 				throw new ArgumentNullException("shopId");
 			}
 			if (!string.IsNullOrWhiteSpace(buyerLoginId))
 			{
-				NameValueCollection nameValueCollections = new NameValueCollection()
+				NameValueCollection parameters = new NameValueCollection()
 				{
 					["shopId"] = shopId.ToString(),
 					["buyerLoginId"] = buyerLoginId
 				};
-				smtOrderArray = ContractHelper.Deserialize<SmtOrder[]>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetOrders", this._member, nameValueCollections, 3));
+				return ContractHelper.Deserialize<SmtOrder[]>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetOrders", this._member, parameters, 3));
 			}
 			else
 			{
 				throw new ArgumentNullException("buyerLoginId");
 			}
-			return smtOrderArray;
 		}
 
 		public SmtOrderAnalyze GetOrderAnalyze(int shopId, SmtOrderAnalyzeKinds kind, DateTime startDate, DateTime endDate)
@@ -185,14 +177,14 @@ namespace JSON.GTA.API.Contract
 			{
 				throw new ArgumentNullException("shopId");
 			}
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				["shopId"] = shopId.ToString(),
 				["kind"] = kind.ToString(),
 				["startDate"] = ContractHelper.Serialize<DateTime>(startDate),
 				["endDate"] = ContractHelper.Serialize<DateTime>(endDate)
 			};
-			return ContractHelper.Deserialize<SmtOrderAnalyze>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetOrderAnalyze", this._member, nameValueCollections, 3));
+			return ContractHelper.Deserialize<SmtOrderAnalyze>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetOrderAnalyze", this._member, parameters, 3));
 		}
 
 		public bool UpdateBuyerEmail(int shopId, string buyerLoginId, string buyerEmail)
@@ -209,18 +201,17 @@ namespace JSON.GTA.API.Contract
 			{
 				throw new ArgumentNullException("buyerEmail");
 			}
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				["shopId"] = shopId.ToString(),
 				["buyerLoginId"] = buyerLoginId,
 				["buyerEmail"] = buyerEmail
 			};
-			return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.UpdateBuyerEmail", this._member, nameValueCollections, 3));
+			return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.UpdateBuyerEmail", this._member, parameters, 3));
 		}
 
 		public ListResult<SmtBuyer2> GetBuyers2(int pageIndex, int pageSize, int shopId, string searchValue, SortFieldForBuyer sortField, OrderBy orderBy)
 		{
-			ListResult<SmtBuyer2> listResult;
 			if (pageIndex <= 0)
 			{
 				throw new ArgumentNullException("pageIndex");
@@ -231,7 +222,7 @@ namespace JSON.GTA.API.Contract
 				{
 					throw new ArgumentNullException("shopId");
 				}
-				NameValueCollection nameValueCollections = new NameValueCollection()
+				NameValueCollection parameters = new NameValueCollection()
 				{
 					["pageIndex"] = pageIndex.ToString(),
 					["pageSize"] = pageSize.ToString(),
@@ -240,18 +231,16 @@ namespace JSON.GTA.API.Contract
 					["sortField"] = sortField.ToString(),
 					["orderBy"] = orderBy.ToString()
 				};
-				listResult = ContractHelper.Deserialize<ListResult<SmtBuyer2>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyers2", this._member, nameValueCollections, 3));
+				return ContractHelper.Deserialize<ListResult<SmtBuyer2>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyers2", this._member, parameters, 3));
 			}
 			else
 			{
 				throw new ArgumentOutOfRangeException("pageSize");
 			}
-			return listResult;
 		}
 
 		public ListResult<SmtBuyer2> GetBuyers3(int pageIndex, int pageSize, int shopId, string searchValue, int minScore, int maxScore, SortFieldForBuyer sortField, OrderBy orderBy)
 		{
-			ListResult<SmtBuyer2> listResult;
 			if (pageIndex <= 0)
 			{
 				throw new ArgumentNullException("pageIndex");
@@ -262,7 +251,7 @@ namespace JSON.GTA.API.Contract
 				{
 					throw new ArgumentNullException("shopId");
 				}
-				NameValueCollection nameValueCollections = new NameValueCollection()
+				NameValueCollection parameters = new NameValueCollection()
 				{
 					["pageIndex"] = pageIndex.ToString(),
 					["pageSize"] = pageSize.ToString(),
@@ -273,18 +262,16 @@ namespace JSON.GTA.API.Contract
 					["sortField"] = sortField.ToString(),
 					["orderBy"] = orderBy.ToString()
 				};
-				listResult = ContractHelper.Deserialize<ListResult<SmtBuyer2>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyers3", this._member, nameValueCollections, 3));
+				return ContractHelper.Deserialize<ListResult<SmtBuyer2>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyers3", this._member, parameters, 3));
 			}
 			else
 			{
 				throw new ArgumentOutOfRangeException("pageSize");
 			}
-			return listResult;
 		}
 
 		public ListResult<SmtBuyer2> GetBuyers4(int pageIndex, int pageSize, int shopId, string searchValue, int groupId, int minScore, int maxScore, SortFieldForBuyer sortField, OrderBy orderBy)
 		{
-			ListResult<SmtBuyer2> listResult;
 			if (pageIndex <= 0)
 			{
 				throw new ArgumentNullException("pageIndex");
@@ -295,7 +282,7 @@ namespace JSON.GTA.API.Contract
 				{
 					throw new ArgumentNullException("shopId");
 				}
-				NameValueCollection nameValueCollections = new NameValueCollection()
+				NameValueCollection parameters = new NameValueCollection()
 				{
 					["pageIndex"] = pageIndex.ToString(),
 					["pageSize"] = pageSize.ToString(),
@@ -307,13 +294,12 @@ namespace JSON.GTA.API.Contract
 					["sortField"] = sortField.ToString(),
 					["orderBy"] = orderBy.ToString()
 				};
-				listResult = ContractHelper.Deserialize<ListResult<SmtBuyer2>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyers4", this._member, nameValueCollections, 3));
+				return ContractHelper.Deserialize<ListResult<SmtBuyer2>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyers4", this._member, parameters, 3));
 			}
 			else
 			{
 				throw new ArgumentOutOfRangeException("pageSize");
 			}
-			return listResult;
 		}
 
 		public SmtBuyer2 GetBuyer2(int shopId, string buyerLoginId)
@@ -326,35 +312,33 @@ namespace JSON.GTA.API.Contract
 			{
 				throw new ArgumentNullException("buyerLoginId");
 			}
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				["shopId"] = shopId.ToString(),
 				["buyerLoginId"] = buyerLoginId
 			};
-			return ContractHelper.Deserialize<SmtBuyer2>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyer2", this._member, nameValueCollections, 3));
+			return ContractHelper.Deserialize<SmtBuyer2>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyer2", this._member, parameters, 3));
 		}
 
 		public SmtOrder2[] GetOrderList2(int shopId, string buyerId)
 		{
-			SmtOrder2[] smtOrder2Array;
 			if (shopId <= 0)
 			{
 				throw new ArgumentNullException("shopId");
 			}
 			if (!string.IsNullOrWhiteSpace(buyerId))
 			{
-				NameValueCollection nameValueCollections = new NameValueCollection()
+				NameValueCollection parameters = new NameValueCollection()
 				{
 					["shopId"] = shopId.ToString(),
-					["buyerId"] = buyerId.ToString()
+					["buyerId"] = buyerId
 				};
-				smtOrder2Array = ContractHelper.Deserialize<SmtOrder2[]>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetOrderList2", this._member, nameValueCollections, 3));
+				return ContractHelper.Deserialize<SmtOrder2[]>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetOrderList2", this._member, parameters, 3));
 			}
 			else
 			{
 				throw new ArgumentNullException("buyerId");
 			}
-			return smtOrder2Array;
 		}
 
 		public ListResult<SmtBuyerGroup> GetBuyerGroup(int pageIndex, int pageSize, int shopId)
@@ -371,13 +355,13 @@ namespace JSON.GTA.API.Contract
 			{
 				throw new ArgumentNullException("shopId");
 			}
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				["pageIndex"] = pageIndex.ToString(),
 				["pageSize"] = pageSize.ToString(),
 				["shopId"] = shopId.ToString()
 			};
-			return ContractHelper.Deserialize<ListResult<SmtBuyerGroup>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyerGroup", this._member, nameValueCollections, 3));
+			return ContractHelper.Deserialize<ListResult<SmtBuyerGroup>>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.GetBuyerGroup", this._member, parameters, 3));
 		}
 
 		public bool AddGroup(SmtBuyerGroup group)
@@ -386,11 +370,11 @@ namespace JSON.GTA.API.Contract
 			{
 				throw new ArgumentNullException("group");
 			}
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				["group"] = ContractHelper.Serialize<SmtBuyerGroup>(group)
 			};
-			return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.AddGroup", this._member, nameValueCollections, 3));
+			return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.AddGroup", this._member, parameters, 3));
 		}
 
 		public bool DeleteGroup(int shopId, int groupId)
@@ -403,12 +387,12 @@ namespace JSON.GTA.API.Contract
 			{
 				throw new ArgumentNullException("groupId");
 			}
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				["shopId"] = shopId.ToString(),
 				["groupId"] = groupId.ToString()
 			};
-			return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.DeleteGroup", this._member, nameValueCollections, 3));
+			return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Trade.DeleteGroup", this._member, parameters, 3));
 		}
 	}
 
@@ -436,11 +420,11 @@ namespace JSON.GTA.API.Contract
 
 		public string TryGetMember(int mid)
 		{
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				["mid"] = mid.ToString()
 			};
-			return ContractHelper.ExecMethod(string.Concat(this._serviceUrl, "WeChatQrCode.ashx"), "TryGetMember", this._member, nameValueCollections, 3);
+			return ContractHelper.ExecMethod(string.Concat(this._serviceUrl, "WeChatQrCode.ashx"), "TryGetMember", this._member, parameters, 3);
 		}
 
 		public WeChatUserInfo GetWeChatInfo()
@@ -450,30 +434,29 @@ namespace JSON.GTA.API.Contract
 
 		public WeChatUserInfo GetWeChatInfo(int mid)
 		{
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				["mid"] = mid.ToString()
 			};
-			return ContractHelper.Deserialize<WeChatUserInfo>(ContractHelper.ExecMethod(string.Concat(this._serviceUrl, "WeChatQrCode.ashx"), "GetWeChatUserInfo", this._member, nameValueCollections, 3));
+			return ContractHelper.Deserialize<WeChatUserInfo>(ContractHelper.ExecMethod(string.Concat(this._serviceUrl, "WeChatQrCode.ashx"), "GetWeChatUserInfo", this._member, parameters, 3));
 		}
 
 		public void ModifyMaps(Maps model)
 		{
-			string str = string.Concat(this._serviceUrl, "WeChatQrCode.ashx");
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				["model"] = ContractHelper.Serialize<Maps>(model)
 			};
-			ContractHelper.ExecMethod(str, "ModifyMaps", this._member, nameValueCollections, 3);
+			ContractHelper.ExecMethod(string.Concat(this._serviceUrl, "WeChatQrCode.ashx"), "ModifyMaps", this._member, parameters, 3);
 		}
 
 		public Maps GetMaps(MapsName name)
 		{
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				["name"] = name.ToString()
 			};
-			return ContractHelper.Deserialize<Maps>(ContractHelper.ExecMethod(string.Concat(this._serviceUrl, "WeChatQrCode.ashx"), "GetMaps", this._member, nameValueCollections, 3));
+			return ContractHelper.Deserialize<Maps>(ContractHelper.ExecMethod(string.Concat(this._serviceUrl, "WeChatQrCode.ashx"), "GetMaps", this._member, parameters, 3));
 		}
 	}
 
@@ -598,7 +581,7 @@ namespace JSON.GTA.API.Contract
 							using (Stream requestStream = httpWebRequest.GetRequestStream())
 							{
 								byte[] bytes = Encoding.UTF8.GetBytes(str);
-								requestStream.Write(bytes, 0, (int)bytes.Length);
+								requestStream.Write(bytes, 0, bytes.Length);
 							}
 						}
 						else
@@ -735,7 +718,7 @@ namespace JSON.GTA.API.Contract
 							using (Stream requestStream = httpWebRequest.GetRequestStream())
 							{
 								byte[] bytes = Encoding.UTF8.GetBytes(str);
-								requestStream.Write(bytes, 0, (int)bytes.Length);
+								requestStream.Write(bytes, 0, bytes.Length);
 							}
 						}
 						responseStream = ((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream();
