@@ -468,39 +468,35 @@ namespace JSON.GTA.API.Contract
 
 		public static string Serialize<T>(T value)
 		{
-			string str;
 			DataContractJsonSerializer dataContractJsonSerializer = new DataContractJsonSerializer(typeof(T));
 			using (MemoryStream memoryStream = new MemoryStream())
 			{
 				dataContractJsonSerializer.WriteObject(memoryStream, value);
-				str = Encoding.UTF8.GetString(memoryStream.ToArray());
+				return Encoding.UTF8.GetString(memoryStream.ToArray());
 			}
-			return str;
 		}
 
 		public static T Deserialize<T>(string jsonString)
 		{
-			T t;
 			try
 			{
 				DataContractJsonSerializer dataContractJsonSerializer = new DataContractJsonSerializer(typeof(T));
 				using (MemoryStream memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(jsonString)))
 				{
-					t = (T)(dataContractJsonSerializer.ReadObject(memoryStream));
+					return (T)dataContractJsonSerializer.ReadObject(memoryStream);
 				}
 			}
 			catch (Exception)
 			{
 				try
 				{
-					t = JsonConvert.DeserializeObject<T>(jsonString);
+					return JsonConvert.DeserializeObject<T>(jsonString);
 				}
 				catch (Exception messageException)
 				{
 					throw new ErrorMsgException(new ErrorMsg(ErrorType.Unknown, messageException.Message));
 				}
 			}
-			return t;
 		}
 
 		public static bool CheckValidationResult(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
@@ -533,7 +529,6 @@ namespace JSON.GTA.API.Contract
 		public static string ExecMethod(string serviceUri, string methodName, MemberInfo member, NameValueCollection parameters = null, int retryCount = 1, GertMethodType? methodType = null)
 		{
 			Exception exception;
-			int i;
 			if (string.IsNullOrWhiteSpace(serviceUri))
 			{
 				throw new ArgumentNullException("serviceUri");
@@ -552,21 +547,21 @@ namespace JSON.GTA.API.Contract
 				stringBuilder.Append(serviceUri);
 				stringBuilder.Append("?m=");
 				stringBuilder.Append(HttpUtility.UrlEncode(methodName));
-				string str = ContractHelper.GenParameters(parameters);
+				string requestContent = ContractHelper.GenParameters(parameters);
 				if (member != null)
 				{
 					stringBuilder.Append("&id=");
 					stringBuilder.Append(member.Id);
 					stringBuilder.Append("&s=");
-					stringBuilder.Append(ContractHelper.GetSignature(member, methodName, str));
+					stringBuilder.Append(ContractHelper.GetSignature(member, methodName, requestContent));
 				}
-				if (methodType == GertMethodType.Get && !string.IsNullOrEmpty(str))
+				if (methodType == GertMethodType.Get && !string.IsNullOrEmpty(requestContent))
 				{
 					stringBuilder.Append(_ampersandChar);
-					stringBuilder.Append(str);
+					stringBuilder.Append(requestContent);
 				}
 				exception = null;
-				for (i = 0; i < retryCount; i++)
+				for (int i = 0; i < retryCount; i++)
 				{
 					try
 					{
@@ -574,13 +569,13 @@ namespace JSON.GTA.API.Contract
 						ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(ContractHelper.CheckValidationResult);
 						HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(stringBuilder.ToString());
 						httpWebRequest.Headers["Accept-Encoding"] = "gzip, deflate";
-						if (methodType == GertMethodType.Post || methodType == null && !string.IsNullOrWhiteSpace(str))
+						if (methodType == GertMethodType.Post || methodType == null && !string.IsNullOrWhiteSpace(requestContent))
 						{
 							httpWebRequest.Method = "POST";
 							httpWebRequest.ContentType = "application/x-www-form-urlencoded";
 							using (Stream requestStream = httpWebRequest.GetRequestStream())
 							{
-								byte[] bytes = Encoding.UTF8.GetBytes(str);
+								byte[] bytes = Encoding.UTF8.GetBytes(requestContent);
 								requestStream.Write(bytes, 0, bytes.Length);
 							}
 						}
@@ -616,7 +611,6 @@ namespace JSON.GTA.API.Contract
 
 		public static string GetResponseContent(this HttpWebResponse response)
 		{
-			string str;
 			StringBuilder stringBuilder = new StringBuilder();
 			if (response.ContentEncoding.ToLower().Contains("gzip"))
 			{
@@ -624,12 +618,12 @@ namespace JSON.GTA.API.Contract
 				{
 					using (StreamReader streamReader = new StreamReader(gZipStream, Encoding.UTF8))
 					{
-						char[] chrArray = new char[256];
-						int num = streamReader.Read(chrArray, 0, 256);
-						while (num > 0)
+						char[] buffer = new char[256];
+						int count = streamReader.Read(buffer, 0, 256);
+						while (count > 0)
 						{
-							stringBuilder.Append(new string(chrArray, 0, num));
-							num = streamReader.Read(chrArray, 0, 256);
+							stringBuilder.Append(new string(buffer, 0, count));
+							count = streamReader.Read(buffer, 0, 256);
 						}
 					}
 				}
@@ -638,14 +632,14 @@ namespace JSON.GTA.API.Contract
 			{
 				using (Stream responseStream = response.GetResponseStream())
 				{
-					using (StreamReader streamReader2 = new StreamReader(responseStream, Encoding.UTF8))
+					using (StreamReader streamReader = new StreamReader(responseStream, Encoding.UTF8))
 					{
-						char[] chrArray2 = new char[256];
-						int num1 = streamReader2.Read(chrArray2, 0, 256);
-						while (num1 > 0)
+						char[] buffer = new char[256];
+						int count = streamReader.Read(buffer, 0, 256);
+						while (count > 0)
 						{
-							stringBuilder.Append(new string(chrArray2, 0, num1));
-							num1 = streamReader2.Read(chrArray2, 0, 256);
+							stringBuilder.Append(new string(buffer, 0, count));
+							count = streamReader.Read(buffer, 0, 256);
 						}
 					}
 				}
@@ -654,14 +648,14 @@ namespace JSON.GTA.API.Contract
 			{
 				using (DeflateStream deflateStream = new DeflateStream(response.GetResponseStream(), CompressionMode.Decompress))
 				{
-					using (StreamReader streamReader1 = new StreamReader(deflateStream, Encoding.UTF8))
+					using (StreamReader streamReader = new StreamReader(deflateStream, Encoding.UTF8))
 					{
-						char[] chrArray1 = new char[256];
-						int num2 = streamReader1.Read(chrArray1, 0, 256);
-						while (num2 > 0)
+						char[] buffer = new char[256];
+						int count = streamReader.Read(buffer, 0, 256);
+						while (count > 0)
 						{
-							stringBuilder.Append(new string(chrArray1, 0, num2));
-							num2 = streamReader1.Read(chrArray1, 0, 256);
+							stringBuilder.Append(new string(buffer, 0, count));
+							count = streamReader.Read(buffer, 0, 256);
 						}
 					}
 				}
@@ -670,15 +664,12 @@ namespace JSON.GTA.API.Contract
 			{
 				throw new ErrorMsgException(ContractHelper.Deserialize<ErrorMsg>(stringBuilder.ToString()));
 			}
-			str = stringBuilder.ToString();
-			return str;
+			return stringBuilder.ToString();
 		}
 
 		public static Stream ExecMethodStream(string serviceUri, string methodName, MemberInfo member, NameValueCollection parameters, int retryCount)
 		{
-			Stream responseStream;
 			Exception exception;
-			int i;
 			if (string.IsNullOrWhiteSpace(serviceUri))
 			{
 				throw new ArgumentNullException("serviceUri");
@@ -697,31 +688,31 @@ namespace JSON.GTA.API.Contract
 				stringBuilder.Append(serviceUri);
 				stringBuilder.Append("?m=");
 				stringBuilder.Append(HttpUtility.UrlEncode(methodName));
-				string str = ContractHelper.GenParameters(parameters);
+				string requestContent = ContractHelper.GenParameters(parameters);
 				if (member != null)
 				{
 					stringBuilder.Append("&id=");
 					stringBuilder.Append(member.Id);
 					stringBuilder.Append("&s=");
-					stringBuilder.Append(ContractHelper.GetSignature(member, methodName, str));
+					stringBuilder.Append(ContractHelper.GetSignature(member, methodName, requestContent));
 				}
 				exception = null;
-				for (i = 0; i < retryCount; i++)
+				for (int i = 0; i < retryCount; i++)
 				{
 					try
 					{
 						HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(stringBuilder.ToString());
-						if (!string.IsNullOrWhiteSpace(str))
+						if (!string.IsNullOrWhiteSpace(requestContent))
 						{
 							httpWebRequest.Method = "POST";
 							httpWebRequest.ContentType = "application/x-www-form-urlencoded";
 							using (Stream requestStream = httpWebRequest.GetRequestStream())
 							{
-								byte[] bytes = Encoding.UTF8.GetBytes(str);
+								byte[] bytes = Encoding.UTF8.GetBytes(requestContent);
 								requestStream.Write(bytes, 0, bytes.Length);
 							}
 						}
-						responseStream = ((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream();
+						return ((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream();
 					}
 					catch (ErrorMsgException)
 					{
@@ -730,9 +721,7 @@ namespace JSON.GTA.API.Contract
 					catch (Exception exception1)
 					{
 						exception = exception1;
-						continue;
 					}
-					return responseStream;
 				}
 				if (exception != null)
 				{
@@ -755,10 +744,10 @@ namespace JSON.GTA.API.Contract
 				{
 					if (stringBuilder.Length > 0)
 					{
-						stringBuilder.Append('&');
+						stringBuilder.Append(_ampersandChar);
 					}
 					stringBuilder.Append(key);
-					stringBuilder.Append('=');
+					stringBuilder.Append(_equalChar);
 					stringBuilder.Append(HttpUtility.UrlEncode(parameters[key]));
 				}
 			}
@@ -767,18 +756,14 @@ namespace JSON.GTA.API.Contract
 
 		public static string GetSignature(MemberInfo member, string methodName, string requestContent)
 		{
-			string signature;
 			if (!string.IsNullOrEmpty(requestContent))
 			{
-				string[] methodName1 = new string[] { methodName, requestContent, member.Id.ToString(), member.Account, member.Password };
-				signature = ContractHelper.GetSignature(methodName1);
+				return ContractHelper.GetSignature(methodName, requestContent, member.Id.ToString(), member.Account, member.Password);
 			}
 			else
 			{
-				string[] methodName2 = new string[] { methodName, member.Id.ToString(), member.Account, member.Password };
-				signature = ContractHelper.GetSignature(methodName2);
+				return ContractHelper.GetSignature(methodName, member.Id.ToString(), member.Account, member.Password);
 			}
-			return signature;
 		}
 
 		public static string GetSignature(params string[] parameters)
@@ -788,8 +773,7 @@ namespace JSON.GTA.API.Contract
 
 		public static string MD5(string inputStr)
 		{
-			string str = FormsAuthentication.HashPasswordForStoringInConfigFile(inputStr, "md5");
-			return str;
+			return FormsAuthentication.HashPasswordForStoringInConfigFile(inputStr, "md5");
 		}
 
 		public static bool Contains<T>(this IEnumerable<T> items, Predicate<T> predicate)
@@ -817,168 +801,159 @@ namespace JSON.GTA.API.Contract
 			IList<MemberMark> memberMarks = new List<MemberMark>();
 			if (!string.IsNullOrWhiteSpace(Marks))
 			{
-				string str = Marks;
-				char[] chrArray = new char[] { '|' };
-				string[] strArrays = (str != null ? str.Split(chrArray) : new string[0]);
-				for (int i = 0; i < strArrays.Length; i++)
+				string[] markStrs = Marks.Split('|');
+				for (int i = 0; i < markStrs.Length; i++)
 				{
-					string str1 = strArrays[i];
-					if (str1.IndexOf("A") < 0)
+					string markStr = markStrs[i];
+					if (markStr.IndexOf("A") < 0)
 					{
-						ContractHelper.GetMrak(AllMarks, str1, memberMarks, false);
+						ContractHelper.GetMark(AllMarks, markStr, memberMarks, false);
 					}
 					else
 					{
-						strArrays[i] = str1.Replace("A", "");
-						ContractHelper.GetMrak(AllMarks, strArrays[i], memberMarks, true);
+						markStrs[i] = markStr.Replace("A", "");
+						ContractHelper.GetMark(AllMarks, markStrs[i], memberMarks, true);
 					}
 				}
 			}
 			return memberMarks;
 		}
 
-		private static void GetMrak(MemberMark[] marks, string markStr, IList<MemberMark> list, bool isOnline)
+		private static void GetMark(MemberMark[] marks, string markStr, IList<MemberMark> list, bool isOnline)
 		{
 			DateTime dateTime;
-			string str = markStr;
-			string str1 = "";
-			string str2 = "";
-			string str3 = "";
-			int num = 0;
+			string markDateTime = "";
+			string assembly = "";
+			string expirationTime = "";
+			int markId = 0;
 			// The date (yyMMddHHmm) is there only when the part before "-" or "+" is longer than an id.
-			if (str.Split('-', '+')[0].Length <= 10)
+			if (markStr.Split('-', '+')[0].Length <= 10)
 			{
-				if (!str.Contains("-") && !str.Contains("+"))
+				if (!markStr.Contains("-") && !markStr.Contains("+"))
 				{
-					num = Convert.ToInt32(str);
+					markId = Convert.ToInt32(markStr);
 				}
 				else
 				{
-					ContractHelper.getmark(0, str, ref str2, ref str3, out num);
+					ContractHelper.SplitMark(0, markStr, ref assembly, ref expirationTime, out markId);
 				}
 			}
 			else
 			{
-				str1 = str.Substring(0, 10);
-				if (!str.Contains("-") && !str.Contains("+"))
+				markDateTime = markStr.Substring(0, 10);
+				if (!markStr.Contains("-") && !markStr.Contains("+"))
 				{
-					num = Convert.ToInt32(str.Substring(10));
+					markId = Convert.ToInt32(markStr.Substring(10));
 				}
 				else
 				{
-					ContractHelper.getmark(10, str, ref str2, ref str3, out num);
+					ContractHelper.SplitMark(10, markStr, ref assembly, ref expirationTime, out markId);
 				}
 			}
-			MemberMark memberMark = (!isOnline ? marks.FirstOrDefault<MemberMark>((MemberMark s) => s.LocalSeqId == num) : marks.FirstOrDefault<MemberMark>((MemberMark s) => s.SeqId == num));
+			MemberMark memberMark = (!isOnline ? marks.FirstOrDefault(s => s.LocalSeqId == markId) : marks.FirstOrDefault(s => s.SeqId == markId));
 			if (memberMark != null)
 			{
 				MemberMark mark = memberMark.Clone(false);
-				if (!string.IsNullOrEmpty(str1))
+				if (!string.IsNullOrEmpty(markDateTime))
 				{
-					mark.MarkDateTime = new DateTime?(DateTime.ParseExact(str1, "yyMMddHHmm", CultureInfo.CurrentCulture));
+					mark.MarkDateTime = DateTime.ParseExact(markDateTime, "yyMMddHHmm", CultureInfo.CurrentCulture);
 				}
-				if (!string.IsNullOrEmpty(str2))
+				if (!string.IsNullOrEmpty(assembly))
 				{
-					mark.Assembly = str2;
+					mark.Assembly = assembly;
 					mark.ShortTitle = string.Concat(ContractHelper.DigitalConversion(mark.Assembly), mark.ShortTitle);
 				}
-				if (!string.IsNullOrEmpty(str3) && DateTime.TryParse(str3, out dateTime))
+				if (!string.IsNullOrEmpty(expirationTime) && DateTime.TryParse(expirationTime, out dateTime))
 				{
-					mark.ExpirationTime = new DateTime?(dateTime);
+					mark.ExpirationTime = dateTime;
 				}
 				list.Add(mark);
 			}
 		}
 
-		private static void getmark(int idStart, string temp, ref string Assembly, ref string expirationTime, out int markId)
+		private static void SplitMark(int idStart, string markStr, ref string assembly, ref string expirationTime, out int markId)
 		{
-			int num = temp.IndexOf("-");
-			int num1 = temp.IndexOf("+");
-			int num2 = (num > 0 ? num : num1);
-			string str = temp.Substring(idStart, num2 - idStart);
-			markId = Convert.ToInt32(str);
-			if (num > 0)
+			int assemblyIndex = markStr.IndexOf("-");
+			int expirationIndex = markStr.IndexOf("+");
+			int idEnd = (assemblyIndex > 0 ? assemblyIndex : expirationIndex);
+			markId = Convert.ToInt32(markStr.Substring(idStart, idEnd - idStart));
+			if (assemblyIndex > 0)
 			{
-				if (num1 <= 0)
+				if (expirationIndex <= 0)
 				{
-					Assembly = temp.Substring(num).Replace("-", "");
+					assembly = markStr.Substring(assemblyIndex).Replace("-", "");
 				}
 				else
 				{
-					Assembly = temp.Substring(num, num1 - num).Replace("-", "");
+					assembly = markStr.Substring(assemblyIndex, expirationIndex - assemblyIndex).Replace("-", "");
 				}
 			}
-			if (num1 > 0)
+			if (expirationIndex > 0)
 			{
-				expirationTime = temp.Substring(num1).Replace("+", "");
+				expirationTime = markStr.Substring(expirationIndex).Replace("+", "");
 			}
 		}
 
 		public static string DigitalConversion(string index)
 		{
-			string str;
 			if (index == "1")
 			{
-				str = "一";
+				return "一";
 			}
 			else if (index == "2")
 			{
-				str = "二";
+				return "二";
 			}
 			else if (index == "3")
 			{
-				str = "三";
+				return "三";
 			}
 			else if (index == "4")
 			{
-				str = "四";
+				return "四";
 			}
 			else if (index == "5")
 			{
-				str = "五";
+				return "五";
 			}
 			else if (index == "6")
 			{
-				str = "六";
+				return "六";
 			}
 			else if (index == "7")
 			{
-				str = "七";
+				return "七";
 			}
 			else if (index == "8")
 			{
-				str = "八";
+				return "八";
 			}
 			else if (index == "9")
 			{
-				str = "九";
+				return "九";
 			}
 			else
 			{
-				str = (index == "0" ? "零" : index);
+				return (index == "0" ? "零" : index);
 			}
-			return str;
 		}
 
 		public static string marksJion(MemberMark[] marks)
 		{
-			string str;
 			if (marks != null)
 			{
-				List<string> strs = new List<string>();
-				MemberMark[] memberMarkArray = marks;
-				for (int i = 0; i < (int)memberMarkArray.Length; i++)
+				List<string> markStrs = new List<string>();
+				for (int i = 0; i < marks.Length; i++)
 				{
-					MemberMark memberMark = memberMarkArray[i];
-					strs.Add(string.Concat("A", (memberMark.MarkDateTime.HasValue ? memberMark.MarkDateTime.Value.ToString("yyMMddHHmm") : string.Empty), memberMark.SeqId.ToString(), (string.IsNullOrWhiteSpace(memberMark.Assembly) ? memberMark.Assembly : string.Concat("-", memberMark.Assembly)), (memberMark.ExpirationTime.HasValue ? string.Format("+{0}", memberMark.ExpirationTime) : null)));
+					MemberMark memberMark = marks[i];
+					markStrs.Add(string.Concat("A", (memberMark.MarkDateTime.HasValue ? memberMark.MarkDateTime.Value.ToString("yyMMddHHmm") : string.Empty), memberMark.SeqId.ToString(), (string.IsNullOrWhiteSpace(memberMark.Assembly) ? memberMark.Assembly : string.Concat("-", memberMark.Assembly)), (memberMark.ExpirationTime.HasValue ? string.Format("+{0}", memberMark.ExpirationTime) : null)));
 				}
-				str = string.Join("|", strs);
+				return string.Join("|", markStrs);
 			}
 			else
 			{
-				str = string.Empty;
+				return string.Empty;
 			}
-			return str;
 		}
 
 		public static string HiddenChars(this string source)
@@ -986,18 +961,18 @@ namespace JSON.GTA.API.Contract
 			string str;
 			if (!string.IsNullOrWhiteSpace(source))
 			{
-				int num = source.IndexOf('@');
-				if (num == -1)
+				int atIndex = source.IndexOf('@');
+				if (atIndex == -1)
 				{
 					str = "";
 				}
 				else
 				{
-					str = source.Substring(num);
-					source = source.Substring(0, num);
+					str = source.Substring(atIndex);
+					source = source.Substring(0, atIndex);
 				}
-				int num1 = Math.Min(6, source.Length / 3);
-				str = string.Concat(source.Substring(0, num1).PadRight(source.Length - num1, '*'), source.Substring(source.Length - num1), str);
+				int shownLength = Math.Min(6, source.Length / 3);
+				str = string.Concat(source.Substring(0, shownLength).PadRight(source.Length - shownLength, '*'), source.Substring(source.Length - shownLength), str);
 			}
 			else
 			{
