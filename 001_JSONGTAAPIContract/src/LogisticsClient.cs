@@ -47,10 +47,10 @@ namespace JSON.GTA.API.Contract
             var paras = new NameValueCollection { { "seqId", seqId.ToString() } };
             // The second argument is the remote operation name and must match the handler exactly,
             // letter for letter.
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "DeleteAccount", _member, paras);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "DeleteAccount", _member, paras);
             // The raw response is turned into the return type here. A response that is not a
             // boolean fails in deserialization, not in the request.
-            return ContractHelper.Deserialize<Boolean>(__result);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 删除地址
@@ -60,8 +60,8 @@ namespace JSON.GTA.API.Contract
         {
             if (seqId <= 0) throw new ArgumentNullException("seqId");
             var paras = new NameValueCollection { { "seqId", seqId.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "DeleteAddress", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "DeleteAddress", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 删除规则接口
@@ -72,8 +72,8 @@ namespace JSON.GTA.API.Contract
         {
             if (seqId <= 0) throw new ArgumentNullException("seqId");
             var paras = new NameValueCollection { { "seqId", seqId.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "DeleteRule", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "DeleteRule", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 获取指定的用户账号信息
@@ -85,8 +85,8 @@ namespace JSON.GTA.API.Contract
             // service.
             if (seqId <= 0) throw new ArgumentNullException("seqId");
             var paras = new NameValueCollection { { "seqId", seqId.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetAccount", _member, paras);
-            return ContractHelper.Deserialize<LogisticsClientAccount>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetAccount", _member, paras);
+            return ContractHelper.Deserialize<LogisticsClientAccount>(result);
         }
         /// <summary>
         /// 获取发货人账号列表
@@ -101,8 +101,8 @@ namespace JSON.GTA.API.Contract
             var paras = new NameValueCollection { { "logisticsCompany", logisticsCompany.ToString() } };
             // The List result type is passed only for operations that return collections, and the
             // response is then read as an array.
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetAccounts", _member, paras, (Int32)ContractHelper.ResultType.List);
-            return ContractHelper.Deserialize<LogisticsClientAccount[]>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetAccounts", _member, paras, (Int32)ContractHelper.ResultType.List);
+            return ContractHelper.Deserialize<LogisticsClientAccount[]>(result);
         }
         /// <summary>
         /// 获取用户地址
@@ -113,8 +113,8 @@ namespace JSON.GTA.API.Contract
             // Enum ToString sends the member name, not its number, so renaming an enum member
             // changes the value on the wire. No value is rejected locally.
             var paras = new NameValueCollection { { "type", type.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetAddresses", _member, paras, (Int32)ContractHelper.ResultType.List);
-            return ContractHelper.Deserialize<LogisticsAddress[]>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetAddresses", _member, paras, (Int32)ContractHelper.ResultType.List);
+            return ContractHelper.Deserialize<LogisticsAddress[]>(result);
         }
         /// <summary>
         /// 获取物流助手规则列表
@@ -126,8 +126,8 @@ namespace JSON.GTA.API.Contract
             // name, as in GetAddresses.
             if (type == JSON.GW.API.WeChat.Entity.ShopType.Unknown) throw new ArgumentOutOfRangeException("type");
             var paras = new NameValueCollection { { "type", type.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetRules", _member, paras, (Int32)ContractHelper.ResultType.List);
-            return ContractHelper.Deserialize<LogisticsRule[]>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetRules", _member, paras, (Int32)ContractHelper.ResultType.List);
+            return ContractHelper.Deserialize<LogisticsRule[]>(result);
         }
 
         /// <summary>
@@ -140,8 +140,8 @@ namespace JSON.GTA.API.Contract
             var paras = new NameValueCollection { { "seqId", seqId.ToString() } };
             // The List result type is passed here while the response is read as a single rule, so
             // changing either side alone changes how the reply is handled.
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetRule", _member, paras, (Int32)ContractHelper.ResultType.List);
-            return ContractHelper.Deserialize<LogisticsRule>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetRule", _member, paras, (Int32)ContractHelper.ResultType.List);
+            return ContractHelper.Deserialize<LogisticsRule>(result);
         }
         /// <summary>
         /// 插入账号
@@ -157,9 +157,9 @@ namespace JSON.GTA.API.Contract
             // added to the entity are sent automatically, and the service must be able to read
             // them.
             var paras = new NameValueCollection { { "account", ContractHelper.Serialize<LogisticsClientAccount>(account) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "InsertAccount", _member, paras);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "InsertAccount", _member, paras);
             // The reply is read as the new record's Int64 id.
-            return ContractHelper.Deserialize<Int64>(__result);
+            return ContractHelper.Deserialize<Int64>(result);
         }
         /// <summary>
         /// 插入地址
@@ -172,8 +172,8 @@ namespace JSON.GTA.API.Contract
             // locally when null.
             if (address == null) throw new ArgumentNullException("address");
             var paras = new NameValueCollection { { "address", ContractHelper.Serialize<LogisticsAddress>(address) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "InsertAddress", _member, paras);
-            return ContractHelper.Deserialize<Int64>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "InsertAddress", _member, paras);
+            return ContractHelper.Deserialize<Int64>(result);
         }
         /// <summary>
         /// 创建规则
@@ -186,8 +186,8 @@ namespace JSON.GTA.API.Contract
             // Int64.
             if (rule == null) throw new ArgumentNullException("rule");
             var paras = new NameValueCollection { { "rule", ContractHelper.Serialize<LogisticsRule>(rule) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "InsertRule", _member, paras);
-            return ContractHelper.Deserialize<Int64>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "InsertRule", _member, paras);
+            return ContractHelper.Deserialize<Int64>(result);
         }
         /// <summary>
         /// 更新账户
@@ -199,8 +199,8 @@ namespace JSON.GTA.API.Contract
             // service from the payload, not by a separate id parameter.
             if (account == null) throw new ArgumentNullException("account");
             var paras = new NameValueCollection { { "account", ContractHelper.Serialize<LogisticsClientAccount>(account) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "UpdateAccount", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "UpdateAccount", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 更新地址
@@ -210,8 +210,8 @@ namespace JSON.GTA.API.Contract
         {
             if (address == null) throw new ArgumentNullException("address");
             var paras = new NameValueCollection { { "address", ContractHelper.Serialize<LogisticsAddress>(address) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "UpdateAddress", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "UpdateAddress", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 更新规则
@@ -222,8 +222,8 @@ namespace JSON.GTA.API.Contract
         {
             if (rule == null) throw new ArgumentNullException("rule");
             var paras = new NameValueCollection { { "rule", ContractHelper.Serialize<LogisticsRule>(rule) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "UpdateRule", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "UpdateRule", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         #region ==2016-02-22 新增代码==
@@ -233,8 +233,8 @@ namespace JSON.GTA.API.Contract
         public LogisticsAddress[] GetAllAddress()
         {
 
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetAllAddress", _member);
-            return ContractHelper.Deserialize<LogisticsAddress[]>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetAllAddress", _member);
+            return ContractHelper.Deserialize<LogisticsAddress[]>(result);
         }
         /// <summary>
         /// This also sends no parameters, and the member alone picks the default address; a missing
@@ -242,16 +242,16 @@ namespace JSON.GTA.API.Contract
         /// </summary>
         public LogisticsAddress GetDefaultAddress()
         {
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetDefaultAddress", _member);
-            return ContractHelper.Deserialize<LogisticsAddress>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetDefaultAddress", _member);
+            return ContractHelper.Deserialize<LogisticsAddress>(result);
         }
         public bool UpdateDefaultAddress(long seqId)
         {
             // Only the id is sent; the service decides what happens to the previous default.
             if (seqId <= 0) throw new ArgumentNullException("seqId");
             var paras = new NameValueCollection { { "seqId", seqId.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "UpdateDefaultAddress", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "UpdateDefaultAddress", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         #region 3.0ASPX页面开发新增的接口
@@ -267,8 +267,8 @@ namespace JSON.GTA.API.Contract
             // check that field.
             if (logistics == null) throw new ArgumentNullException("logistics");
             var paras = new NameValueCollection { { "logistics", ContractHelper.Serialize<LogisticsChannelInfo>(logistics) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "InsertOrUpdateChannel", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "InsertOrUpdateChannel", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 批量增加或修改物流信息
@@ -283,8 +283,8 @@ namespace JSON.GTA.API.Contract
             // The list overload calls a differently named remote operation,
             // BatchInsertOrUpdateChannel, so the two overloads are not interchangeable on the
             // server side.
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "BatchInsertOrUpdateChannel", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "BatchInsertOrUpdateChannel", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         /// <summary>
@@ -296,8 +296,8 @@ namespace JSON.GTA.API.Contract
             // An empty collection is passed here, while GetAllAddress uses the overload without
             // parameters. Both send no values of their own.
             var paras = new NameValueCollection { };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetAllLogisticsChannel", _member, paras);
-            return ContractHelper.Deserialize<LogisticsChannelInfo[]>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetAllLogisticsChannel", _member, paras);
+            return ContractHelper.Deserialize<LogisticsChannelInfo[]>(result);
         }
 
 
@@ -310,8 +310,8 @@ namespace JSON.GTA.API.Contract
         public Entity.LogisticsManager[] GetList()
         {
             var paras = new NameValueCollection { };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetList", _member, paras);
-            return ContractHelper.Deserialize<Entity.LogisticsManager[]>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetList", _member, paras);
+            return ContractHelper.Deserialize<Entity.LogisticsManager[]>(result);
         }
 
         /// <summary>
@@ -321,8 +321,8 @@ namespace JSON.GTA.API.Contract
         public Entity.LogisticsConfiguration[] GetConfigList()
         {
             var paras = new NameValueCollection { };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetConfigList", _member, paras);
-            return ContractHelper.Deserialize<Entity.LogisticsConfiguration[]>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetConfigList", _member, paras);
+            return ContractHelper.Deserialize<Entity.LogisticsConfiguration[]>(result);
         }
 
         /// <summary>
@@ -335,8 +335,8 @@ namespace JSON.GTA.API.Contract
             // the older Insert methods do.
             if (logistics == null) throw new ArgumentNullException("logistics");
             var paras = new NameValueCollection { { "logistics", ContractHelper.Serialize<Entity.LogisticsConfiguration>(logistics) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "AddConfig", _member, paras);
-            return ContractHelper.Deserialize<Int32>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "AddConfig", _member, paras);
+            return ContractHelper.Deserialize<Int32>(result);
         }
 
         /// <summary>
@@ -347,8 +347,8 @@ namespace JSON.GTA.API.Contract
         {
             if (logistics == null) throw new ArgumentNullException("logistics");
             var paras = new NameValueCollection { { "logistics", ContractHelper.Serialize<Entity.LogisticsManager>(logistics) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "Add", _member, paras);
-            return ContractHelper.Deserialize<Int32>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "Add", _member, paras);
+            return ContractHelper.Deserialize<Int32>(result);
         }
 
         /// <summary>
@@ -360,8 +360,8 @@ namespace JSON.GTA.API.Contract
         {
             if (logistics == null) throw new ArgumentNullException("logistics");
             var paras = new NameValueCollection { { "logistics", ContractHelper.Serialize<Entity.LogisticsManager>(logistics) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "Update", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "Update", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         /// <summary>
@@ -374,8 +374,8 @@ namespace JSON.GTA.API.Contract
             // Record ids in this region are Int32 and must be at least 1.
             if (id <= 0) throw new ArgumentNullException("id");
             var paras = new NameValueCollection { { "id", id.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "SetDelete", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "SetDelete", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         /// <summary>
@@ -390,8 +390,8 @@ namespace JSON.GTA.API.Contract
             // bool.ToString sends "True" or "False", capitalized, so the service must parse that
             // form.
             var paras = new NameValueCollection { { "id", id.ToString() }, { "isEnable", isEnable.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "SetEnable", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "SetEnable", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
 
@@ -405,8 +405,8 @@ namespace JSON.GTA.API.Contract
             // This list has no filter parameter; it covers whatever the service returns for this
             // member.
             var paras = new NameValueCollection { };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetAllAccounts", _member, paras);
-            return ContractHelper.Deserialize<Entity.LogisticsCompanyAccount[]>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetAllAccounts", _member, paras);
+            return ContractHelper.Deserialize<Entity.LogisticsCompanyAccount[]>(result);
         }
 
         /// <summary>
@@ -417,8 +417,8 @@ namespace JSON.GTA.API.Contract
         {
             if (account == null) throw new ArgumentNullException("account");
             var paras = new NameValueCollection { { "account", ContractHelper.Serialize<Entity.LogisticsCompanyAccount>(account) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "AddAccount", _member, paras);
-            return ContractHelper.Deserialize<Int32>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "AddAccount", _member, paras);
+            return ContractHelper.Deserialize<Int32>(result);
         }
 
         /// <summary>
@@ -430,8 +430,8 @@ namespace JSON.GTA.API.Contract
         {
             if (account == null) throw new ArgumentNullException("account");
             var paras = new NameValueCollection { { "account", ContractHelper.Serialize<Entity.LogisticsCompanyAccount>(account) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "UpdateLogisticsAccount", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "UpdateLogisticsAccount", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         /// <summary>
@@ -445,8 +445,8 @@ namespace JSON.GTA.API.Contract
             // named id. The key must stay as it is.
             if (accountId <= 0) throw new ArgumentNullException("accountId");
             var paras = new NameValueCollection { { "accountId", accountId.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "SetDeleteLogisticsAccount", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "SetDeleteLogisticsAccount", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         /// <summary>
@@ -456,8 +456,8 @@ namespace JSON.GTA.API.Contract
         public Entity.LogisticsChannelRule[] GetAllRule()
         {
             var paras = new NameValueCollection { };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetAllRule", _member, paras);
-            return ContractHelper.Deserialize<Entity.LogisticsChannelRule[]>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetAllRule", _member, paras);
+            return ContractHelper.Deserialize<Entity.LogisticsChannelRule[]>(result);
         }
 
         /// <summary>
@@ -468,8 +468,8 @@ namespace JSON.GTA.API.Contract
         {
             if (channelRule == null) throw new ArgumentNullException("channelRule");
             var paras = new NameValueCollection { { "channelRule", ContractHelper.Serialize<Entity.LogisticsChannelRule>(channelRule) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "AddRule", _member, paras);
-            return ContractHelper.Deserialize<Int32>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "AddRule", _member, paras);
+            return ContractHelper.Deserialize<Int32>(result);
         }
 
         /// <summary>
@@ -483,8 +483,8 @@ namespace JSON.GTA.API.Contract
             var paras = new NameValueCollection { { "channelRule", ContractHelper.Serialize<Entity.LogisticsChannelRule>(channelRule) } };
             // The remote operation name keeps the spelling "UpdateLogistcsRule" and must match the
             // handler as it stands.
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "UpdateLogistcsRule", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "UpdateLogistcsRule", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         /// <summary>
@@ -496,8 +496,8 @@ namespace JSON.GTA.API.Contract
         {
             if (id <= 0) throw new ArgumentNullException("id");
             var paras = new NameValueCollection { { "id", id.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "SetDeleteLogisticsRule", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "SetDeleteLogisticsRule", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         /// <summary>
@@ -511,8 +511,8 @@ namespace JSON.GTA.API.Contract
             if (id <= 0) throw new ArgumentNullException("id");
             // The flag is sent as "True" or "False", as in SetEnable.
             var paras = new NameValueCollection { { "id", id.ToString() }, { "isEnable", isEnable.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "SetEnableRule", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "SetEnableRule", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 根据Id获取物流通道信息
@@ -523,8 +523,8 @@ namespace JSON.GTA.API.Contract
         {
             if (id <= 0) throw new ArgumentNullException("id");
             var paras = new NameValueCollection { { "id", id.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetById", _member, paras);
-            return ContractHelper.Deserialize<Entity.LogisticsManager>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetById", _member, paras);
+            return ContractHelper.Deserialize<Entity.LogisticsManager>(result);
         }
 
         /// <summary>
@@ -536,8 +536,8 @@ namespace JSON.GTA.API.Contract
         {
             if (id <= 0) throw new ArgumentNullException("id");
             var paras = new NameValueCollection { { "id", id.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetAccountById", _member, paras);
-            return ContractHelper.Deserialize<Entity.LogisticsCompanyAccount>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetAccountById", _member, paras);
+            return ContractHelper.Deserialize<Entity.LogisticsCompanyAccount>(result);
         }
 
         /// <summary>
@@ -549,8 +549,8 @@ namespace JSON.GTA.API.Contract
         {
             if (id <= 0) throw new ArgumentNullException("id");
             var paras = new NameValueCollection { { "id", id.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetRuleById", _member, paras);
-            return ContractHelper.Deserialize<Entity.LogisticsChannelRule>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetRuleById", _member, paras);
+            return ContractHelper.Deserialize<Entity.LogisticsChannelRule>(result);
         }
 
         /// <summary>
@@ -560,8 +560,8 @@ namespace JSON.GTA.API.Contract
         public Entity.AddressInfoManager[] GetAllAddressInfo()
         {
             // No parameters are sent; the list is scoped by the member only.
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetAllAddressInfo", _member);
-            return ContractHelper.Deserialize<Entity.AddressInfoManager[]>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetAllAddressInfo", _member);
+            return ContractHelper.Deserialize<Entity.AddressInfoManager[]>(result);
         }
 
         /// <summary>
@@ -573,8 +573,8 @@ namespace JSON.GTA.API.Contract
         {
             if (id <= 0) throw new ArgumentNullException("id");
             var paras = new NameValueCollection { { "id", id.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetAddressInfoById", _member, paras);
-            return ContractHelper.Deserialize<Entity.AddressInfoManager>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetAddressInfoById", _member, paras);
+            return ContractHelper.Deserialize<Entity.AddressInfoManager>(result);
         }
 
         /// <summary>
@@ -587,8 +587,8 @@ namespace JSON.GTA.API.Contract
             // The service tells them apart by the operation name.
             if (addressInfo == null) throw new ArgumentNullException("addressInfo");
             var paras = new NameValueCollection { { "addressInfo", ContractHelper.Serialize<Entity.AddressInfoManager>(addressInfo) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "SaveAddressInfo", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "SaveAddressInfo", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         /// <summary>
@@ -599,8 +599,8 @@ namespace JSON.GTA.API.Contract
         {
             if (addressInfo == null) throw new ArgumentNullException("addressInfo");
             var paras = new NameValueCollection { { "addressInfo", ContractHelper.Serialize<Entity.AddressInfoManager>(addressInfo) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "UpdateAddressInfo", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "UpdateAddressInfo", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         /// <summary>
@@ -613,8 +613,8 @@ namespace JSON.GTA.API.Contract
             // from DeleteAddress, which takes an Int64 seqId.
             if (id <= 0) throw new ArgumentNullException("id");
             var paras = new NameValueCollection { { "id", id.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "SetDeleteAddress", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "SetDeleteAddress", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         /// <summary>
@@ -628,8 +628,8 @@ namespace JSON.GTA.API.Contract
             if (id <= 0) throw new ArgumentNullException("id");
             // Both values travel as strings in one collection, in a single request.
             var paras = new NameValueCollection { { "id", id.ToString() }, { "isChild", isChild.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetRegionsById", _member, paras);
-            return ContractHelper.Deserialize<Entity.Regions[]>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetRegionsById", _member, paras);
+            return ContractHelper.Deserialize<Entity.Regions[]>(result);
         }
 
         /// <summary>
@@ -642,8 +642,8 @@ namespace JSON.GTA.API.Contract
             // stamp methods use too.
             if (info == null) throw new ArgumentNullException("info");
             var paras = new NameValueCollection { { "info", ContractHelper.Serialize<LogisticsPrintInfo>(info) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "SavePrintLable", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "SavePrintLable", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 修改打印单模板
@@ -653,8 +653,8 @@ namespace JSON.GTA.API.Contract
         {
             if (info == null) throw new ArgumentNullException("info");
             var paras = new NameValueCollection { { "info", ContractHelper.Serialize<LogisticsPrintInfo>(info) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "UpdatePrintLable", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "UpdatePrintLable", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 获取打印单模板列表
@@ -664,8 +664,8 @@ namespace JSON.GTA.API.Contract
         {
             // The reply is read as a List rather than an array, unlike most list results in this
             // class.
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetPrintLables", _member);
-            return ContractHelper.Deserialize<List<LogisticsPrintInfo>>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetPrintLables", _member);
+            return ContractHelper.Deserialize<List<LogisticsPrintInfo>>(result);
         }
         /// <summary>
         /// 根据Id获取打印模板资料信息
@@ -677,8 +677,8 @@ namespace JSON.GTA.API.Contract
             // Print template and stamp ids are Int32 and must be at least 1.
             if (id <= 0) throw new ArgumentNullException("id");
             var paras = new NameValueCollection { { "id", id.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetPrintLableById", _member, paras);
-            return ContractHelper.Deserialize<LogisticsPrintInfo>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetPrintLableById", _member, paras);
+            return ContractHelper.Deserialize<LogisticsPrintInfo>(result);
         }
         /// <summary>
         /// 删除打印模板信息
@@ -688,8 +688,8 @@ namespace JSON.GTA.API.Contract
         {
             if (id <= 0) throw new ArgumentNullException("id");
             var paras = new NameValueCollection { { "id", id.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "DeletePrintLableById", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "DeletePrintLableById", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 保存打印单印章
@@ -701,8 +701,8 @@ namespace JSON.GTA.API.Contract
             // service which entity it gets.
             if (info == null) throw new ArgumentNullException("info");
             var paras = new NameValueCollection { { "info", ContractHelper.Serialize<LogisticsPrintStamp>(info) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "SavePrintStamp", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "SavePrintStamp", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 修改打印单印章
@@ -712,8 +712,8 @@ namespace JSON.GTA.API.Contract
         {
             if (info == null) throw new ArgumentNullException("info");
             var paras = new NameValueCollection { { "info", ContractHelper.Serialize<LogisticsPrintStamp>(info) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "UpdatePrintStamp", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "UpdatePrintStamp", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         /// <summary>
@@ -723,8 +723,8 @@ namespace JSON.GTA.API.Contract
         public List<LogisticsPrintStamp> GetPrintStamps()
         {
             // No parameters are sent, so the stamp list is scoped by the member only.
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetPrintStamps", _member);
-            return ContractHelper.Deserialize<List<LogisticsPrintStamp>>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetPrintStamps", _member);
+            return ContractHelper.Deserialize<List<LogisticsPrintStamp>>(result);
         }
 
         /// <summary>
@@ -736,8 +736,8 @@ namespace JSON.GTA.API.Contract
         {
             if (id <= 0) throw new ArgumentNullException("id");
             var paras = new NameValueCollection { { "id", id.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetPrintStampById", _member, paras);
-            return ContractHelper.Deserialize<LogisticsPrintStamp>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetPrintStampById", _member, paras);
+            return ContractHelper.Deserialize<LogisticsPrintStamp>(result);
         }
 
         /// <summary>
@@ -748,8 +748,8 @@ namespace JSON.GTA.API.Contract
         {
             if (id <= 0) throw new ArgumentNullException("id");
             var paras = new NameValueCollection { { "id", id.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "DeletePrintStampById", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "DeletePrintStampById", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 保存通道设置临时信息
@@ -759,8 +759,8 @@ namespace JSON.GTA.API.Contract
             // The settings object is serialized whole. This method only passes it on.
             if (setInfo == null) throw new ArgumentNullException("setInfo");
             var paras = new NameValueCollection { { "setInfo", ContractHelper.Serialize<LogisticsSetInfo>(setInfo) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "SetChannelTemp", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "SetChannelTemp", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         #endregion
 
@@ -781,9 +781,9 @@ namespace JSON.GTA.API.Contract
             // depends on the culture of the calling machine. The service has to parse that same
             // format.
             var paras = new NameValueCollection { { "startTime", startTime.ToString() }, { "size", size.ToString() }, { "index", index.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetForecasRecords", _member, paras);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetForecasRecords", _member, paras);
             // The reply is read as a ListResult wrapper, not as a bare array.
-            return ContractHelper.Deserialize< ListResult<ForecasRecord>>(__result);
+            return ContractHelper.Deserialize< ListResult<ForecasRecord>>(result);
         }
         /// <summary>
         /// 保存预报记录
@@ -795,8 +795,8 @@ namespace JSON.GTA.API.Contract
             // A null list is refused, but an empty list is sent on.
             if (forecas == null) throw new ArgumentNullException("forecas");
             var paras = new NameValueCollection { { "forecas", ContractHelper.Serialize<List<ForecasRecord>>(forecas) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "SaveForecasRecords", _member, paras);
-            return ContractHelper.Deserialize<bool> (__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "SaveForecasRecords", _member, paras);
+            return ContractHelper.Deserialize<bool> (result);
         }
         #region 新的
         /// <summary>
@@ -808,8 +808,8 @@ namespace JSON.GTA.API.Contract
             // This is a separate remote operation from GetAllRule, even though it returns the same
             // entity type.
             var paras = new NameValueCollection { };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetAllRuleNew", _member, paras);
-            return ContractHelper.Deserialize<Entity.LogisticsChannelRule[]>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetAllRuleNew", _member, paras);
+            return ContractHelper.Deserialize<Entity.LogisticsChannelRule[]>(result);
         }
 
         /// <summary>
@@ -823,8 +823,8 @@ namespace JSON.GTA.API.Contract
             // operation.
             if (id <= 0) throw new ArgumentNullException("id");
             var paras = new NameValueCollection { { "id", id.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetRuleByIdNew", _member, paras);
-            return ContractHelper.Deserialize<Entity.LogisticsChannelRule>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetRuleByIdNew", _member, paras);
+            return ContractHelper.Deserialize<Entity.LogisticsChannelRule>(result);
         }
 
         /// <summary>
@@ -836,8 +836,8 @@ namespace JSON.GTA.API.Contract
             // The rule is serialized whole and the new id is read back as Int32, as in AddRule.
             if (channelRule == null) throw new ArgumentNullException("channelRule");
             var paras = new NameValueCollection { { "channelRule", ContractHelper.Serialize<Entity.LogisticsChannelRule>(channelRule) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "AddRuleNew", _member, paras);
-            return ContractHelper.Deserialize<Int32>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "AddRuleNew", _member, paras);
+            return ContractHelper.Deserialize<Int32>(result);
         }
 
         /// <summary>
@@ -851,8 +851,8 @@ namespace JSON.GTA.API.Contract
             var paras = new NameValueCollection { { "channelRule", ContractHelper.Serialize<Entity.LogisticsChannelRule>(channelRule) } };
             // The remote name keeps the spelling "UpdateLogistcsRuleNew" and must match the
             // handler.
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "UpdateLogistcsRuleNew", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "UpdateLogistcsRuleNew", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         /// <summary>
@@ -868,8 +868,8 @@ namespace JSON.GTA.API.Contract
             var paras = new NameValueCollection { { "channelRule", ContractHelper.Serialize<Entity.LogisticsChannelRule[]>(channelRule) } };
             // The remote name keeps the spelling "UpdateLogistucsChannelRulePriority" and must
             // match the handler.
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "UpdateLogistucsChannelRulePriority", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "UpdateLogistucsChannelRulePriority", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
 
         /// <summary>
@@ -881,8 +881,8 @@ namespace JSON.GTA.API.Contract
         {
             // The password is placed in the form value as it is given, with no local check.
             var paras = new NameValueCollection { { "password", password } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "CopyByPassword", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "CopyByPassword", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 获取物流模板列表
@@ -894,8 +894,8 @@ namespace JSON.GTA.API.Contract
             // The template type goes out by enum member name, so renaming a member changes the
             // request.
             var paras = new NameValueCollection { { "printTemplateType", printTemplateType.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "GetLogisticsPrintTemplate", _member, paras);
-            return ContractHelper.Deserialize<List<LogisticsPrintTemplate>>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "GetLogisticsPrintTemplate", _member, paras);
+            return ContractHelper.Deserialize<List<LogisticsPrintTemplate>>(result);
         }
         /// <summary>
         /// 保存物流打印模板信息
@@ -907,8 +907,8 @@ namespace JSON.GTA.API.Contract
             // The template is refused when null and otherwise sent as one serialized value.
             if (logisticsPrintTemplate == null) throw new ArgumentNullException("logisticsPrintTemplate");
             var paras = new NameValueCollection { { "logisticsPrintTemplate", ContractHelper.Serialize<LogisticsPrintTemplate>(logisticsPrintTemplate) } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "SaveLogisticsPrintTemplate", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "SaveLogisticsPrintTemplate", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         /// <summary>
         /// 删除物流打印模板信息
@@ -919,8 +919,8 @@ namespace JSON.GTA.API.Contract
         {
             // The id is sent as it is given, with no local range check.
             var paras = new NameValueCollection { { "infoId", infoId.ToString() } };
-            var __result = ContractHelper.ExecMethod(_serviceUrl, "DeleteLogisticsPrintTemplate", _member, paras);
-            return ContractHelper.Deserialize<Boolean>(__result);
+            var result = ContractHelper.ExecMethod(_serviceUrl, "DeleteLogisticsPrintTemplate", _member, paras);
+            return ContractHelper.Deserialize<Boolean>(result);
         }
         #endregion
         #endregion

@@ -31,11 +31,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("id");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "Id", id.ToString() }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Delete", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Delete", this._member, parameters, 1));
         }
 
         public CombinationFilterInfo GetById(int id)
@@ -44,17 +44,17 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("id");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "Id", id.ToString() }
             };
-            return ContractHelper.Deserialize<CombinationFilterInfo>(ContractHelper.ExecMethod(this._serviceUrl, "GetById", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<CombinationFilterInfo>(ContractHelper.ExecMethod(this._serviceUrl, "GetById", this._member, parameters, 1));
         }
 
         public List<CombinationFilterInfo> GetList()
         {
-            NameValueCollection nameValueCollections = new NameValueCollection();
-            return ContractHelper.Deserialize<List<CombinationFilterInfo>>(ContractHelper.ExecMethod(this._serviceUrl, "GetList", this._member, nameValueCollections, 1));
+            NameValueCollection parameters = new NameValueCollection();
+            return ContractHelper.Deserialize<List<CombinationFilterInfo>>(ContractHelper.ExecMethod(this._serviceUrl, "GetList", this._member, parameters, 1));
         }
 
         /// <summary>
@@ -67,9 +67,9 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("orderFilter");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection();
-            nameValueCollections["OrderFilter"] = ContractHelper.Serialize<CombinationFilterInfo>(orderFilter);
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Save", this._member, nameValueCollections, 1));
+            NameValueCollection parameters = new NameValueCollection();
+            parameters["OrderFilter"] = ContractHelper.Serialize<CombinationFilterInfo>(orderFilter);
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Save", this._member, parameters, 1));
         }
 
         /// <summary>
@@ -77,22 +77,22 @@ namespace JSON.GTA.API.Contract.Client
         /// </summary>
         public bool SetEnable(int id, bool isEnable)
         {
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "Id", id.ToString() },
                 { "IsEnable", isEnable.ToString() }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SetEnable", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SetEnable", this._member, parameters, 1));
         }
 
         public bool SetOftened(int id, bool isOftened)
         {
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "Id", id.ToString() },
                 { "IsOftened", isOftened.ToString() }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SetOftened", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SetOftened", this._member, parameters, 1));
         }
 
         public bool Update(CombinationFilterInfo orderFilter)
@@ -101,9 +101,9 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("orderFilter");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection();
-            nameValueCollections["OrderFilter"] = ContractHelper.Serialize<CombinationFilterInfo>(orderFilter);
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Update", this._member, nameValueCollections, 1));
+            NameValueCollection parameters = new NameValueCollection();
+            parameters["OrderFilter"] = ContractHelper.Serialize<CombinationFilterInfo>(orderFilter);
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Update", this._member, parameters, 1));
         }
     }
 }

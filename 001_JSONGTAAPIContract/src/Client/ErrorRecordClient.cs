@@ -25,12 +25,12 @@ namespace JSON.GTA.API.Contract.Client
         {
             // A null version or message is added to the collection as it stands; no check stops it
             // here.
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "version", version },
                 { "message", message }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Save", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Save", this._member, parameters, 1));
         }
     }
 }

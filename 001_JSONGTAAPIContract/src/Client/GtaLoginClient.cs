@@ -35,9 +35,8 @@ namespace JSON.GTA.API.Contract.Client
 
         public MemberInfo LoginForThirdParty(GtaLoginForThirdPartyReq loginReq)
         {
-            // A PartyKinds of 0 is treated as an unknown third-party account and rejected before
-            // any request is made.
-            if (loginReq.PartyKinds == 0)
+            // An Unknown PartyKinds is rejected before any request is made.
+            if (loginReq.PartyKinds == ThirdPartyKinds.Unknown)
             {
                 throw new ErrorMsgException("未知的第三方账号");
             }
@@ -106,26 +105,26 @@ namespace JSON.GTA.API.Contract.Client
 
         public bool UpdateGroupId(int shopId, int groupId)
         {
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "shopId", shopId.ToString() },
                 { "groupId", groupId.ToString() }
             };
             // This is the only call that passes 2 as the last argument to
             // ContractHelper.ExecMethod; every other call passes 1.
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "UpdateGroupId", this._member, nameValueCollections, 2));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "UpdateGroupId", this._member, parameters, 2));
         }
 
         public bool UpdateSellerId(int shopId, long sellerId, string aliChannel, long channelSellerId)
         {
-	        NameValueCollection nameValueCollections = new NameValueCollection()
+	        NameValueCollection parameters = new NameValueCollection()
 	        {
 		        { "shopId", shopId.ToString() },
 		        { "sellerId", sellerId.ToString() },
 		        { "aliChannel", aliChannel },
 		        { "channelSellerId", channelSellerId.ToString() }
 	        };
-	        return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "UpdateSellerId", this._member, nameValueCollections, 1));
+	        return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "UpdateSellerId", this._member, parameters, 1));
         }
     }
 }

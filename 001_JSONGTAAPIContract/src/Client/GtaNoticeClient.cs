@@ -24,60 +24,60 @@ namespace JSON.GTA.API.Contract.Client
 
         public bool Delete(int id)
         {
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "id", ContractHelper.Serialize<int>(id) }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Delete", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Delete", this._member, parameters, 1));
         }
 
         public GtaNotice Get(int id)
         {
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "id", id.ToString() }
             };
-            return ContractHelper.Deserialize<GtaNotice>(ContractHelper.ExecMethod(this._serviceUrl, "Get", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<GtaNotice>(ContractHelper.ExecMethod(this._serviceUrl, "Get", this._member, parameters, 1));
         }
 
         public GtaNotice GetAnnouncementVersion(int Version)
         {
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "Version", Version.ToString() }
             };
-            return ContractHelper.Deserialize<GtaNotice>(ContractHelper.ExecMethod(this._serviceUrl, "GetAnnouncementVersion", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<GtaNotice>(ContractHelper.ExecMethod(this._serviceUrl, "GetAnnouncementVersion", this._member, parameters, 1));
         }
 
         public GtaNotice[] GetList(int size, GtaNoticeType type)
         {
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "size", size.ToString() },
                 { "type", type.ToString() }
             };
-            return ContractHelper.Deserialize<GtaNotice[]>(ContractHelper.ExecMethod(this._serviceUrl, "GetList", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<GtaNotice[]>(ContractHelper.ExecMethod(this._serviceUrl, "GetList", this._member, parameters, 1));
         }
 
         public ListResult<GtaNotice> Query(int size, int index, GtaNoticeType type)
         {
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "size", size.ToString() },
                 { "index", index.ToString() },
                 { "type", type.ToString() }
             };
-            return ContractHelper.Deserialize<ListResult<GtaNotice>>(ContractHelper.ExecMethod(this._serviceUrl, "Query", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<ListResult<GtaNotice>>(ContractHelper.ExecMethod(this._serviceUrl, "Query", this._member, parameters, 1));
         }
 
         public ListResult<GtaNotice> QueryALL(int size, int index)
         {
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "size", size.ToString() },
                 { "index", index.ToString() }
             };
-            return ContractHelper.Deserialize<ListResult<GtaNotice>>(ContractHelper.ExecMethod(this._serviceUrl, "QueryALL", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<ListResult<GtaNotice>>(ContractHelper.ExecMethod(this._serviceUrl, "QueryALL", this._member, parameters, 1));
         }
 
         /// <summary>
@@ -90,22 +90,22 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("notice");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "notice", ContractHelper.Serialize<GtaNotice>(notice) }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Save", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Save", this._member, parameters, 1));
         }
 
         public bool SetIsDisplay(int id, bool isDisplay)
         {
             // SetIsDisplay does no check on id; the bool is sent as "True" or "False".
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "id", id.ToString() },
                 { "isDisplay", isDisplay.ToString() }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SetIsDisplay", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SetIsDisplay", this._member, parameters, 1));
         }
 
         public bool Update(GtaNotice notice)
@@ -114,11 +114,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("notice");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "notice", ContractHelper.Serialize<GtaNotice>(notice) }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Update", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Update", this._member, parameters, 1));
         }
     }
 }

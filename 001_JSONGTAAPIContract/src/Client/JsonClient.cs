@@ -47,14 +47,14 @@ namespace JSON.GTA.API.Contract.Client
             StringBuilder url = new StringBuilder();
             // The body is serialized first because the signature covers the method name and this
             // exact JSON text. Changing the serializer settings changes the signature.
-            string str = JsonConvert.SerializeObject(requestData);
+            string requestContent = JsonConvert.SerializeObject(requestData);
             url.Append(this._serviceUrl);
             url.Append("?m=");
             url.Append(HttpUtility.UrlEncode(methodName));
             url.Append("&id=");
             url.Append(this._member.Id);
             url.Append("&s=");
-            url.Append(ContractHelper.GetSignature(this._member, methodName, str));
+            url.Append(ContractHelper.GetSignature(this._member, methodName, requestContent));
             // This sets a process-wide setting on every call and so affects every other
             // HttpWebRequest in the process.
             ServicePointManager.SecurityProtocol = (SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls);
@@ -62,13 +62,13 @@ namespace JSON.GTA.API.Contract.Client
             httpWebRequest.Headers["Accept-Encoding"] = "gzip, deflate";
             // A JSON string is never blank, even for null data ("null"), so in practice every call
             // is a POST.
-            if (!string.IsNullOrWhiteSpace(str))
+            if (!string.IsNullOrWhiteSpace(requestContent))
             {
                 httpWebRequest.Method = "POST";
                 httpWebRequest.ContentType = "application/json";
                 using (Stream requestStream = httpWebRequest.GetRequestStream())
                 {
-                    byte[] bytes = Encoding.UTF8.GetBytes(str);
+                    byte[] bytes = Encoding.UTF8.GetBytes(requestContent);
                     requestStream.Write(bytes, 0, bytes.Length);
                 }
             }
@@ -78,15 +78,12 @@ namespace JSON.GTA.API.Contract.Client
             }
             // A non-success HTTP status makes GetResponse throw WebException, so only successful
             // responses are deserialized.
-            HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
-            TResult tResult;
-            using (response)
+            using (HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse())
             {
                 // ContractHelper.GetResponseContent reads the body, and the Accept-Encoding header
                 // above is why a compressed reply may come back.
-                tResult = JsonConvert.DeserializeObject<TResult>(ContractHelper.GetResponseContent(response));
+                return JsonConvert.DeserializeObject<TResult>(ContractHelper.GetResponseContent(response));
             }
-            return tResult;
         }
     }
 }

@@ -33,19 +33,19 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("lanShouPeople");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "lanShouPeople", ContractHelper.Serialize<LanShouPeople>(lanShouPeople) }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Delete", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Delete", this._member, parameters, 1));
         }
 
         public LanShouPeople[] GetLanShouPeoples()
         {
-            NameValueCollection nameValueCollections = new NameValueCollection();
+            NameValueCollection parameters = new NameValueCollection();
             // An empty collection is still posted, so the call is signed and made under the member
             // even with no parameters.
-            return ContractHelper.Deserialize<LanShouPeople[]>(ContractHelper.ExecMethod(this._serviceUrl, "GetLanShouPeoples", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<LanShouPeople[]>(ContractHelper.ExecMethod(this._serviceUrl, "GetLanShouPeoples", this._member, parameters, 1));
         }
 
         public bool Save(LanShouPeople lanShouPeople)
@@ -54,11 +54,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("lanShouPeople");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "lanShouPeople", ContractHelper.Serialize<LanShouPeople>(lanShouPeople) }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Save", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Save", this._member, parameters, 1));
         }
 
         public bool Update(LanShouPeople lanShouPeople)
@@ -67,11 +67,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("lanShouPeople");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "lanShouPeople", ContractHelper.Serialize<LanShouPeople>(lanShouPeople) }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Update", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Update", this._member, parameters, 1));
         }
     }
 }

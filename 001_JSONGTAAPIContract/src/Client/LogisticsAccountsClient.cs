@@ -30,11 +30,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentOutOfRangeException("seqId");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "seqId", seqId.ToString() }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "DeleteAccount", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "DeleteAccount", this._member, parameters, 1));
         }
 
         public LogisticsAccount[] GetAccounts(int logistCompanyId)
@@ -43,11 +43,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentOutOfRangeException("logistCompanyId");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "logistCompanyId", logistCompanyId.ToString() }
             };
-            return ContractHelper.Deserialize<LogisticsAccount[]>(ContractHelper.ExecMethod(this._serviceUrl, "GetAccounts", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<LogisticsAccount[]>(ContractHelper.ExecMethod(this._serviceUrl, "GetAccounts", this._member, parameters, 1));
         }
 
         /// <summary>
@@ -60,11 +60,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentOutOfRangeException("key");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "key", key.ToString() }
             };
-            return ContractHelper.Deserialize<string>(ContractHelper.ExecMethod(this._serviceUrl, "GetSetting", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<string>(ContractHelper.ExecMethod(this._serviceUrl, "GetSetting", this._member, parameters, 1));
         }
 
         public bool SaveLogistiAccount(LogisticsAccount account)
@@ -73,11 +73,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("account");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "account", ContractHelper.Serialize<LogisticsAccount>(account) }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SaveLogistiAccount", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SaveLogistiAccount", this._member, parameters, 1));
         }
 
         /// <summary>
@@ -90,11 +90,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("accounts");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "accounts", ContractHelper.Serialize<LogisticsAccount[]>(accounts) }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SaveLogistiAccounts", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SaveLogistiAccounts", this._member, parameters, 1));
         }
 
         public bool SaveSetting(int key, string content)
@@ -109,12 +109,12 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentOutOfRangeException("content");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "content", content },
                 { "key", key.ToString() }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SaveSetting", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SaveSetting", this._member, parameters, 1));
         }
     }
 }

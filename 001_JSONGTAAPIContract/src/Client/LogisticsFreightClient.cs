@@ -29,22 +29,22 @@ namespace JSON.GTA.API.Contract.Client
         /// </summary>
         public string GeneratePassword(int[] FilterInfoIds)
         {
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "FilterInfoId", ContractHelper.Serialize<int[]>(FilterInfoIds) }
             };
-            return ContractHelper.Deserialize<string>(ContractHelper.ExecMethod(this._serviceUrl, "GeneratePassword", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<string>(ContractHelper.ExecMethod(this._serviceUrl, "GeneratePassword", this._member, parameters, 1));
         }
 		/// <summary>
 		/// CopyByPassword sends the password as given, with no check for null or empty.
 		/// </summary>
 		public bool CopyByPassword(string password)
 		{
-			NameValueCollection nameValueCollections = new NameValueCollection()
+			NameValueCollection parameters = new NameValueCollection()
 			{
 				{ "password", password}
 			};
-			return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "CopyByPassword", this._member, nameValueCollections, 1));
+			return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "CopyByPassword", this._member, parameters, 1));
 		}
 		public bool Delete(int id)
         {
@@ -54,11 +54,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("id");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "Id", id.ToString() }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Delete", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Delete", this._member, parameters, 1));
         }
 
         public LogisticsFreightInfo GetById(int id)
@@ -67,11 +67,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("id");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "Id", id.ToString() }
             };
-            return ContractHelper.Deserialize<LogisticsFreightInfo>(ContractHelper.ExecMethod(this._serviceUrl, "GetById", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<LogisticsFreightInfo>(ContractHelper.ExecMethod(this._serviceUrl, "GetById", this._member, parameters, 1));
         }
 
         /// <summary>
@@ -80,14 +80,14 @@ namespace JSON.GTA.API.Contract.Client
         /// </summary>
         public List<LogisticsFreightInfo> GetList()
         {
-            NameValueCollection nameValueCollections = new NameValueCollection();
-            return ContractHelper.Deserialize<List<LogisticsFreightInfo>>(ContractHelper.ExecMethod(this._serviceUrl, "GetList", this._member, nameValueCollections, 1));
+            NameValueCollection parameters = new NameValueCollection();
+            return ContractHelper.Deserialize<List<LogisticsFreightInfo>>(ContractHelper.ExecMethod(this._serviceUrl, "GetList", this._member, parameters, 1));
         }
 
         public List<LogisticsFreightInfo> GetList1()
         {
-            NameValueCollection nameValueCollections = new NameValueCollection();
-            return ContractHelper.Deserialize<List<LogisticsFreightInfo>>(ContractHelper.ExecMethod(this._serviceUrl, "GetList1", this._member, nameValueCollections, 1));
+            NameValueCollection parameters = new NameValueCollection();
+            return ContractHelper.Deserialize<List<LogisticsFreightInfo>>(ContractHelper.ExecMethod(this._serviceUrl, "GetList1", this._member, parameters, 1));
         }
 
         /// <summary>
@@ -100,17 +100,17 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("logisticsFreightInfo");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "FreightInfo", ContractHelper.Serialize<LogisticsFreightInfo>(logisticsFreightInfo) }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Save", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Save", this._member, parameters, 1));
         }
 
         public List<LogisticsFreightInfo> GetSystemList()
         {
-            NameValueCollection nameValueCollections = new NameValueCollection();
-            return ContractHelper.Deserialize<List<LogisticsFreightInfo>>(ContractHelper.ExecMethod(this._serviceUrl, "GetSystemList", this._member, nameValueCollections, 1));
+            NameValueCollection parameters = new NameValueCollection();
+            return ContractHelper.Deserialize<List<LogisticsFreightInfo>>(ContractHelper.ExecMethod(this._serviceUrl, "GetSystemList", this._member, parameters, 1));
         }
 
         /// <summary>
@@ -123,11 +123,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("logisticsFreightInfo");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "FreightInfo", ContractHelper.Serialize<LogisticsFreightInfo>(logisticsFreightInfo) }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SaveSystemInfo", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "SaveSystemInfo", this._member, parameters, 1));
         }
 
         public bool Update(LogisticsFreightInfo logisticsFreightInfo)
@@ -136,11 +136,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("logisticsFreightInfo");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "FreightInfo", ContractHelper.Serialize<LogisticsFreightInfo>(logisticsFreightInfo) }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Update", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "Update", this._member, parameters, 1));
         }
 
         public bool UpdateSystemInfo(LogisticsFreightInfo logisticsFreightInfo)
@@ -149,11 +149,11 @@ namespace JSON.GTA.API.Contract.Client
             {
                 throw new ArgumentNullException("logisticsFreightInfo");
             }
-            NameValueCollection nameValueCollections = new NameValueCollection()
+            NameValueCollection parameters = new NameValueCollection()
             {
                 { "FreightInfo", ContractHelper.Serialize<LogisticsFreightInfo>(logisticsFreightInfo) }
             };
-            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "UpdateSystemInfo", this._member, nameValueCollections, 1));
+            return ContractHelper.Deserialize<bool>(ContractHelper.ExecMethod(this._serviceUrl, "UpdateSystemInfo", this._member, parameters, 1));
         }
     }
 }
