@@ -1,6 +1,6 @@
 namespace JSON.GTA.API.Contract
 {
-	public static class EmnuHelper
+	public static class EnumHelper
 	{
 		public static string GetValue(this ThirdPartyKinds source)
 		{
