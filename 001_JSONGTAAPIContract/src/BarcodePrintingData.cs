@@ -54,17 +54,17 @@ namespace JSON.GTA.API.Contract
                 }
             }
         }
-        private int _PaperHeight = 40;
+        private int _paperHeight = 40;
 
 
         public int PaperHeight
         {
-            get { return _PaperHeight; }
+            get { return _paperHeight; }
             set
             {
-                if (_PaperHeight != value)
+                if (_paperHeight != value)
                 {
-                    _PaperHeight = value;
+                    _paperHeight = value;
                     OnPropertyChanged("PaperHeight");
                     // BarcodeHeight is re-announced because its rule compares against PaperHeight,
                     // so bound views re-check it whenever the paper height changes.

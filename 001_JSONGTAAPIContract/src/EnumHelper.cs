@@ -4,21 +4,18 @@ namespace JSON.GTA.API.Contract
 	{
 		public static string GetValue(this ThirdPartyKinds source)
 		{
-			string str;
-			ThirdPartyKinds thirdPartyKind = source;
-			if (thirdPartyKind == ThirdPartyKinds.QQ)
+			if (source == ThirdPartyKinds.QQ)
 			{
-				str = "腾讯QQ";
+				return "腾讯QQ";
 			}
-			else if (thirdPartyKind == ThirdPartyKinds.Sina)
+			else if (source == ThirdPartyKinds.Sina)
 			{
-				str = "新浪";
+				return "新浪";
 			}
 			else
 			{
-				str = (thirdPartyKind == ThirdPartyKinds.WeiXin ? "微信" : source.ToString());
+				return (source == ThirdPartyKinds.WeiXin ? "微信" : source.ToString());
 			}
-			return str;
 		}
 	}
 }

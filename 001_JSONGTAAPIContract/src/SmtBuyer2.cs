@@ -164,7 +164,7 @@ namespace JSON.GTA.API.Contract
 
                 // The cast to decimal avoids integer division: IssueCount 3 and PayCount 8 give
                 // 0.375, not 0.
-                return (decimal)this.IssueCount * decimal.One / this.PayCount;
+                return (decimal)this.IssueCount / this.PayCount;
             }
 
         }
