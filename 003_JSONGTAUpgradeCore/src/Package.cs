@@ -86,12 +86,11 @@ namespace JSON.GTA.Upgrade.Core
             return new Package(await PackageInfo.FromUrlAsync(url, cancellationToken));
         }
 
-        private PackageInfo LoadFileRecordsFromDirectory(string directoryPath, PackageIgnore? packageIgnore, params string[] str_files)
+        private PackageInfo LoadFileRecordsFromDirectory(string directoryPath, PackageIgnore? packageIgnore, params string[] file_paths)
         {
-            var failes = Enumerable.Empty<FileRecord>();
-            if (!str_files.Any())
+            if (!file_paths.Any())
             {
-                str_files = Directory.GetFiles(Path.GetFullPath(directoryPath), "*", SearchOption.AllDirectories);
+                file_paths = Directory.GetFiles(Path.GetFullPath(directoryPath), "*", SearchOption.AllDirectories);
             }
 
             if (packageIgnore is null)
@@ -99,11 +98,11 @@ namespace JSON.GTA.Upgrade.Core
                 packageIgnore = PackageIgnore.Empty;
             }
 
-            failes = packageIgnore.GetFilesParallel(directoryPath, str_files);
+            var files = packageIgnore.GetFilesParallel(directoryPath, file_paths);
 
             return new PackageInfo()
             {
-                Files = failes.ToList()
+                Files = files.ToList()
             };
         }
 
@@ -191,9 +190,7 @@ namespace JSON.GTA.Upgrade.Core
                 });
             });
 
-            var result = downloader.DownloadFilesAsync(filepair.ToList(), maxConcurrentDownloads, false, cancellationToken, step_progress);
-
-            return result;
+            return downloader.DownloadFilesAsync(filepair.ToList(), maxConcurrentDownloads, false, cancellationToken, step_progress);
         }
 
         /// <summary>
@@ -319,8 +316,8 @@ namespace JSON.GTA.Upgrade.Core
 
         public void GenerateJson(string outputJsonPath, string? version = "", string download_host = "")
         {
-            var verion = string.IsNullOrEmpty(version) ? PackageInfo?.Version : version;
-            var json = ToJson(string.IsNullOrEmpty(verion) ? "" : verion, download_host);
+            var package_version = string.IsNullOrEmpty(version) ? PackageInfo?.Version : version;
+            var json = ToJson(string.IsNullOrEmpty(package_version) ? "" : package_version, download_host);
             ToJson(json, outputJsonPath);
         }
 
