@@ -16,7 +16,7 @@ namespace JSON.GTA.Startup
             // exe), whatever folder it was started from.
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             //关键代码Start
-            var process = RuningInstance();
+            var process = RunningInstance();
             if (process != null)
             {
                 Helper.HandleRunningInstance(process);
@@ -28,7 +28,7 @@ namespace JSON.GTA.Startup
             base.OnStartup(e);
         }
 
-        private static Process RuningInstance()
+        private static Process RunningInstance()
         {
             try
             {

@@ -18,7 +18,7 @@ namespace JSON.GTA.Startup
     /// </summary>
     public class Helper
     {
-        public static readonly Package CurrentPackage = new Package("packageinfo.json");
+        public static readonly Package CurrentPackage = new Package(Package.Default_FileName);
 
         const int SW_SHOW = 5;
         const int SW_MAXIMIZE = 3;
@@ -102,10 +102,10 @@ namespace JSON.GTA.Startup
                 {
                     // Member id 0 is sent when the login record is missing or not a plain integer.
                     int memberid = 0;
-                    var lodinidfile = Path.Combine(Directory.GetCurrentDirectory(), "Settings", "LoginIdRecord.txt");
-                    if (File.Exists(lodinidfile))
+                    var loginid_file = Path.Combine(Directory.GetCurrentDirectory(), "Settings", "LoginIdRecord.txt");
+                    if (File.Exists(loginid_file))
                     {
-                        var text = File.ReadAllText(lodinidfile);
+                        var text = File.ReadAllText(loginid_file);
                         if (int.TryParse(text, out int id))
                         {
                             memberid = id;
@@ -132,7 +132,7 @@ namespace JSON.GTA.Startup
         /// <param name="cancellationToken"></param>
         /// <param name="progress"></param>
         /// <returns></returns>
-        public static async Task<bool> Upgrapde(string version, CancellationToken cancellationToken = default, IProgress<UpgradeProgress> progress = null)
+        public static async Task<bool> Upgrade(string version, CancellationToken cancellationToken = default, IProgress<UpgradeProgress> progress = null)
         {
             // Fetches the target manifest, diffs it against the working folder, and applies only
             // the differences.

@@ -224,7 +224,7 @@ namespace JSON.GTA.Startup
             {
                 // The assistant starts only after a successful upgrade; on false the window stays
                 // showing the last progress message.
-                if (await Helper.Upgrapde(version, progress: progress))
+                if (await Helper.Upgrade(version, progress: progress))
                 {
                     await start();
                 }

@@ -116,7 +116,7 @@ namespace JSON.GTA.Tests
         }
 
         [Fact]
-        public async Task Upgrapde_installs_the_served_version_into_the_current_folder()
+        public async Task Upgrade_installs_the_served_version_into_the_current_folder()
         {
             UpgradeTests.Serve(new Dictionary<string, string>
             {
@@ -126,7 +126,7 @@ namespace JSON.GTA.Tests
             }, "1.2.0", "1.2.0.json", "UpdatePackage");
             var progress = new ListProgress<UpgradeProgress>();
 
-            Assert.True(await Helper.Upgrapde("1.2.0", progress: progress));
+            Assert.True(await Helper.Upgrade("1.2.0", progress: progress));
 
             Assert.Equal("plugin 1.2.0", File.ReadAllText(Path.Combine(AppDir, "lib", "plugin.dll")));
             Assert.Equal("1.2.0", PackageInfo.FromFile(Path.Combine(AppDir, "packageinfo.json")).Version);
@@ -134,10 +134,10 @@ namespace JSON.GTA.Tests
         }
 
         [Fact]
-        public async Task Upgrapde_reports_a_missing_manifest_and_returns_false()
+        public async Task Upgrade_reports_a_missing_manifest_and_returns_false()
         {
             var progress = new ListProgress<UpgradeProgress>();
-            Assert.False(await Helper.Upgrapde("9.9.9", progress: progress));
+            Assert.False(await Helper.Upgrade("9.9.9", progress: progress));
 
             var report = Assert.Single(progress.Items);
             Assert.Equal("获取更新包" + Stub.ApiUri + "UpdatePackage/9.9.9.json失败，请联系客服！", report.Subject);
